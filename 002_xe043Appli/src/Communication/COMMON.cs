@@ -4,7 +4,7 @@ namespace Communication{
 	/// compared values.
 	/// </summary>
 	public enum COMMTYPE {USB=0,LAN=1} ;
-	public enum MODEL {XM043=0,IM3504=1,XE458=2,IM2730=3,OTHER=4} ;
+	public enum MODEL {XM043=0,IM3504=1,XE458=2,IM2730=3,OTHER=4,NON=5} ;
 	/// <summary>
 	/// Each member is a single bit, so several flags can be combined and tested with bitwise AND on
 	/// one status byte.

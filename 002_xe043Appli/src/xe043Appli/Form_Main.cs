@@ -95,7 +95,7 @@ namespace xe043Appli
         Panel[]                         panel_MeasDisply;   // パネル用配列
         /// <summary>
         /// Indexed by the stored speed value in changeSpeed. The order FAST, MED, SLOW, SLOW2 must
-        /// match the SPEED values the handlers send, with SLOW2 sending SPEED.SLOWLIST.
+        /// match the SPEED values the handlers send, with SLOW2 sending SPEED.SLOW2.
         /// </summary>
         System.Windows.Forms.RadioButton[] radioButton_SPEED;
         System.Windows.Forms.RadioButton[] radioButton_SPEED_CH2;
@@ -726,7 +726,7 @@ namespace xe043Appli
             }
 
             // PARA1 through PARA4 inclusive gives four slots per display.
-            for (i = (int)PARA.PARA1; i <= (int)PARA.PARA4; i++)
+            for (i = (int)PARA.Para1; i <= (int)PARA.Para4; i++)
             {
                 // Each slot has an item chosen in the display control. That item indexes the unit
                 // table and the channel's value table.
@@ -788,8 +788,8 @@ namespace xe043Appli
 
             if (ch == CH.CH1)
             {
-                strTime = MeasDataGetSet.ParaCH1[(int)ITEMTYPE.TIME];
-                strCtime = MeasDataGetSet.ParaCH1[(int)ITEMTYPE.CTIME];
+                strTime = MeasDataGetSet.ParaCH1[(int)ITEMTYPE.V];
+                strCtime = MeasDataGetSet.ParaCH1[(int)ITEMTYPE.I];
                 // The CH1 status comes from measData.Valid and the CH2 status from
                 // measData_CH2.Valid.
                 strTime_uch = MeasDataGetSet.measData.Valid;
@@ -797,8 +797,8 @@ namespace xe043Appli
             }
             else
             {
-                strTime = MeasDataGetSet.ParaCH2[(int)ITEMTYPE.TIME];
-                strCtime = MeasDataGetSet.ParaCH2[(int)ITEMTYPE.CTIME];
+                strTime = MeasDataGetSet.ParaCH2[(int)ITEMTYPE.V];
+                strCtime = MeasDataGetSet.ParaCH2[(int)ITEMTYPE.I];
                 strTime_uch = MeasDataGetSet.measData_CH2.Valid;
             }
 
@@ -813,7 +813,7 @@ namespace xe043Appli
             strTime = strTime.TrimStart(new char[] { '+' });
             strCtime = strCtime.TrimStart(new char[] { '+' });
 
-            // The measuring time and the time from the CTIME item are shown together.
+            // The V and I monitor values are shown together.
             measDisplay[(int)ch][(int)tptype].MoniDrawing(strTime + strTime_un, strCtime + strCtime_un);
             measDisplay[(int)ch][(int)tptype].StatusDrawing(strTime_uch);
         }
@@ -3210,11 +3210,11 @@ namespace xe043Appli
 
             if (flag_SettingsetOnly)
             {
-                setting.SettingSet(SET.DATA, SETTING.SPEED, (int)SPEED.SLOWLIST, CH.CH1);
+                setting.SettingSet(SET.DATA, SETTING.SPEED, (int)SPEED.SLOW2, CH.CH1);
             }
             else
             {
-                if (!setting.SettingChange(SETTING.SPEED, (int)SPEED.SLOWLIST, CH.CH1))
+                if (!setting.SettingChange(SETTING.SPEED, (int)SPEED.SLOW2, CH.CH1))
                 {
                     flag_SettingChang = false;
                     MessageBox.Show(Properties.Resources.ChangeErr);
@@ -3338,11 +3338,11 @@ namespace xe043Appli
 
             if (flag_SettingsetOnly)
             {
-                setting.SettingSet(SET.DATA, SETTING.SPEED, (int)SPEED.SLOWLIST, CH.CH2);
+                setting.SettingSet(SET.DATA, SETTING.SPEED, (int)SPEED.SLOW2, CH.CH2);
             }
             else
             {
-                if (!setting.SettingChange(SETTING.SPEED, (int)SPEED.SLOWLIST, CH.CH2))
+                if (!setting.SettingChange(SETTING.SPEED, (int)SPEED.SLOW2, CH.CH2))
                 {
                     flag_SettingChang = false;
                     MessageBox.Show(Properties.Resources.ChangeErr);
@@ -3395,7 +3395,7 @@ namespace xe043Appli
                 return;
             }
 
-            if (!setting.SettingChange(SETTING.TRIGDELAY_STATE, (int)ONOFF.OFF, CH.CH1))
+            if (!setting.SettingChange(SETTING.TRIGDELAY_STATE, (int)OFFON.OFF, CH.CH1))
             {
                 flag_SettingChang = false;
                 MessageBox.Show(Properties.Resources.ChangeErr);
@@ -3415,7 +3415,7 @@ namespace xe043Appli
                 return;
             }
 
-            if (!setting.SettingChange(SETTING.TRIGDELAY_STATE, (int)ONOFF.ON, CH.CH1))
+            if (!setting.SettingChange(SETTING.TRIGDELAY_STATE, (int)OFFON.ON, CH.CH1))
             {
                 flag_SettingChang = false;
                 MessageBox.Show(Properties.Resources.ChangeErr);
@@ -3436,7 +3436,7 @@ namespace xe043Appli
                 return;
             }
 
-            if (!setting.SettingChange(SETTING.TRIGDELAY_STATE, (int)ONOFF.ON, CH.CH2))
+            if (!setting.SettingChange(SETTING.TRIGDELAY_STATE, (int)OFFON.ON, CH.CH2))
             {
                 flag_SettingChang = false;
                 MessageBox.Show(Properties.Resources.ChangeErr);
@@ -3455,7 +3455,7 @@ namespace xe043Appli
                 return;
             }
 
-            if (!setting.SettingChange(SETTING.TRIGDELAY_STATE, (int)ONOFF.OFF, CH.CH2))
+            if (!setting.SettingChange(SETTING.TRIGDELAY_STATE, (int)OFFON.OFF, CH.CH2))
             {
                 flag_SettingChang = false;
                 MessageBox.Show(Properties.Resources.ChangeErr);
@@ -3582,7 +3582,7 @@ namespace xe043Appli
                 return;
             }
 
-            if (!setting.SettingChange(SETTING.TRIGSYNC_STATE, (int)ONOFF.OFF, CH.CH1))
+            if (!setting.SettingChange(SETTING.TRIGSYNC_STATE, (int)OFFON.OFF, CH.CH1))
             {
                 flag_SettingChang = false;
                 MessageBox.Show(Properties.Resources.ChangeErr);
@@ -3624,7 +3624,7 @@ namespace xe043Appli
                 return;
             }
 
-            if (!setting.SettingChange(SETTING.TRIGSYNC_STATE, (int)ONOFF.ON, CH.CH1))
+            if (!setting.SettingChange(SETTING.TRIGSYNC_STATE, (int)OFFON.ON, CH.CH1))
             {
                 flag_SettingChang = false;
                 MessageBox.Show(Properties.Resources.ChangeErr);
@@ -3643,7 +3643,7 @@ namespace xe043Appli
                 return;
             }
 
-            if (!setting.SettingChange(SETTING.TRIGSYNC_STATE, (int)ONOFF.ON, CH.CH2))
+            if (!setting.SettingChange(SETTING.TRIGSYNC_STATE, (int)OFFON.ON, CH.CH2))
             {
                 flag_SettingChang = false;
                 MessageBox.Show(Properties.Resources.ChangeErr);
@@ -3662,7 +3662,7 @@ namespace xe043Appli
                 return;
             }
 
-            if (!setting.SettingChange(SETTING.TRIGSYNC_STATE, (int)ONOFF.OFF, CH.CH2))
+            if (!setting.SettingChange(SETTING.TRIGSYNC_STATE, (int)OFFON.OFF, CH.CH2))
             {
                 flag_SettingChang = false;
                 MessageBox.Show(Properties.Resources.ChangeErr);
@@ -3715,7 +3715,7 @@ namespace xe043Appli
 
             // The power frequency setting is sent on CH1 only, with the control shared by both
             // channels.
-            if (!setting.SettingChange(SETTING.LFREQ, (int)LFREQUENCY.FREQ50, CH.CH1))
+            if (!setting.SettingChange(SETTING.LFREQ, (int)LFREQ.LFREQ_50Hz, CH.CH1))
             {
                 flag_SettingChang = false;
                 MessageBox.Show(Properties.Resources.ChangeErr);
@@ -3735,7 +3735,7 @@ namespace xe043Appli
                 return;
             }
 
-            if (!setting.SettingChange(SETTING.LFREQ, (int)LFREQUENCY.FREQ60, CH.CH1))
+            if (!setting.SettingChange(SETTING.LFREQ, (int)LFREQ.LFREQ_60Hz, CH.CH1))
             {
                 flag_SettingChang = false;
                 MessageBox.Show(Properties.Resources.ChangeErr);
@@ -3922,7 +3922,7 @@ namespace xe043Appli
 
             if (result == DialogResult.Yes)
             {
-                if (!setting.SettingChange(SETTING.CABLE, (int)CABLE.C01, CH.CH1))
+                if (!setting.SettingChange(SETTING.CABLE, (int)CABLE.CABLE_01m, CH.CH1))
                 {
                     flag_SettingChang = false;
                     MessageBox.Show(Properties.Resources.ChangeErr);
@@ -3970,7 +3970,7 @@ namespace xe043Appli
 
             if (result == DialogResult.Yes)
             {
-                if (!setting.SettingChange(SETTING.CABLE, (int)CABLE.C05, CH.CH1))
+                if (!setting.SettingChange(SETTING.CABLE, (int)CABLE.CABLE_05m, CH.CH1))
                 {
                     flag_SettingChang = false;
                     setting.SettingDataGet(SETTING.CABLE, ref cablemodevalue, CH.CH1);
@@ -4014,7 +4014,7 @@ namespace xe043Appli
 
             if (result == DialogResult.Yes)
             {
-                if (!setting.SettingChange(SETTING.CABLE, (int)CABLE.C01, CH.CH2))
+                if (!setting.SettingChange(SETTING.CABLE, (int)CABLE.CABLE_01m, CH.CH2))
                 {
                     flag_SettingChang = false;
                     MessageBox.Show(Properties.Resources.ChangeErr);
@@ -4058,7 +4058,7 @@ namespace xe043Appli
 
             if (result == DialogResult.Yes)
             {
-                if (!setting.SettingChange(SETTING.CABLE, (int)CABLE.C05, CH.CH2))
+                if (!setting.SettingChange(SETTING.CABLE, (int)CABLE.CABLE_05m, CH.CH2))
                 {
                     flag_SettingChang = false;
                     MessageBox.Show(Properties.Resources.ChangeErr);
@@ -4104,7 +4104,7 @@ namespace xe043Appli
 
             if (radioButtonVolt01V.Checked)
             {
-                if (!setting.SettingChange(SETTING.VOLT, (int)VOLT.VOLT01, CH.CH1))
+                if (!setting.SettingChange(SETTING.VOLT, (int)VOLT.VOLT_01V, CH.CH1))
                 {
                     flag_SettingChang = false;
                     MessageBox.Show(Properties.Resources.ChangeErr);
@@ -4115,7 +4115,7 @@ namespace xe043Appli
             }
             else
             {
-                if (!setting.SettingChange(SETTING.VOLT, (int)VOLT.VOLT1, CH.CH1))
+                if (!setting.SettingChange(SETTING.VOLT, (int)VOLT.VOLT_1V, CH.CH1))
                 {
                     flag_SettingChang = false;
                     MessageBox.Show(Properties.Resources.ChangeErr);
@@ -4136,7 +4136,7 @@ namespace xe043Appli
 
             if (radioButtonVolt01V_CH2.Checked)
             {
-                if (!setting.SettingChange(SETTING.VOLT, (int)VOLT.VOLT01, CH.CH2))
+                if (!setting.SettingChange(SETTING.VOLT, (int)VOLT.VOLT_01V, CH.CH2))
                 {
                     flag_SettingChang = false;
                     MessageBox.Show(Properties.Resources.ChangeErr);
@@ -4147,7 +4147,7 @@ namespace xe043Appli
             }
             else
             {
-                if (!setting.SettingChange(SETTING.VOLT, (int)VOLT.VOLT1, CH.CH2))
+                if (!setting.SettingChange(SETTING.VOLT, (int)VOLT.VOLT_1V, CH.CH2))
                 {
                     flag_SettingChang = false;
                     MessageBox.Show(Properties.Resources.ChangeErr);

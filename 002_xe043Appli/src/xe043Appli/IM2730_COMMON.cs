@@ -1,5 +1,5 @@
 namespace xe043Appli{
-	public enum FUNC {DC,AC_120Hz,AC_1KHz,AC_10KHz,AC_100KHz,AC_200KHz,AC_1MHz,AC_2MHz,AC_10MHz,DIODE_POS,DIODE_NEG} ;
+	public enum FUNC {DC,AC_120Hz,AC_1KHz,AC_10KHz,AC_100KHz,AC_200KHz,AC_1MHz,AC_2MHz,AC_10MHz,DIODE_POS,DIODE_NEG,RES,CSRS,CPRP,LSRS,LPRP} ;
 	public enum DISPTYPE {DC,AC,Diode} ;
 	public enum MODE {DC,AC,DIODEPOS,DIODENEG} ;
 	/// <summary>
@@ -12,6 +12,10 @@ namespace xe043Appli{
 	/// Numbering starts at 1, so casting zero or an unset value gives no named range.
 	/// </summary>
 	public enum RANGE {RANGE_100mΩ=1,RANGE_1Ω,RANGE_10Ω,RANGE_100Ω,RANGE_1kΩ,RANGE_3kΩ,RANGE_10kΩ,RANGE_100kΩ,RANGE_1MΩ,RANGE_10MΩ,RANGE_100MΩ} ;
+	/// <summary>
+	/// Range combo indexes (100mΩ at 0 up to 100MΩ at 10) that the per-function range checks name.
+	/// </summary>
+	public enum RANGE_43 {CHANGEMANUAL=0,RESRANGE100K=7,CPRSRANGE1M=8,CPRSRANGE10M=9,RESRANGE100M=10} ;
 	public enum ADJUSTMODE {OPEN,SHORT} ;
 	public enum OFFON {OFF,ON} ;
 	public enum SET {FROM_AND_DATA,DATA} ;

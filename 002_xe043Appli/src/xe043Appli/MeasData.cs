@@ -106,9 +106,9 @@ namespace xe043Appli
             }
             else if (tmpMeasData.Length == 1)
             {
-                // A single field goes to the RS slot for LCRq and to the V slot for Diode. Any
+                // A single field goes to the RS slot for DC and to the V slot for Diode. Any
                 // other display type fills every slot of both channels.
-                if (dISPTYPE == DISPTYPE.LCRq)
+                if (dISPTYPE == DISPTYPE.DC)
                 {
                     if (cH == CH.CH1)
                         ParaCH1[9] = tmpMeasData[0];

@@ -261,7 +261,7 @@ namespace xe043Appli
                 switch(setting)
                 {
                     case SETTING.FUNC:
-                        if(set == SET.MEAS)
+                        if(set == SET.FROM_AND_DATA)
                         {
                            
                             // The settings are left unchanged when the form rejects the value, so
@@ -305,7 +305,7 @@ namespace xe043Appli
                     break;
 
                     case SETTING.VOLT:
-                        if (set == SET.MEAS)
+                        if (set == SET.FROM_AND_DATA)
                         {
 
                             if (this.mainForm.changeVolt(para, cH))
@@ -337,7 +337,7 @@ namespace xe043Appli
                         break;
 
                     case SETTING.LFREQ:
-                        if (set == SET.MEAS)
+                        if (set == SET.FROM_AND_DATA)
                         {
 
                             // Line frequency is a single instrument-wide value, so it is always
@@ -363,7 +363,7 @@ namespace xe043Appli
                         break;
 
                     case SETTING.CABLE:
-                        if (set == SET.MEAS)
+                        if (set == SET.FROM_AND_DATA)
                         {
 
                             if (this.mainForm.changeCable(para, cH))
@@ -407,7 +407,7 @@ namespace xe043Appli
                         break;
 
                     case SETTING.SPEED:
-                        if(set == SET.MEAS)
+                        if(set == SET.FROM_AND_DATA)
                         {
 
                             if (this.mainForm.changeSpeed(para, cH))
@@ -450,7 +450,7 @@ namespace xe043Appli
                     break;
 
                     case SETTING.TRIGDELAY_STATE:
-                        if (set == SET.MEAS)
+                        if (set == SET.FROM_AND_DATA)
                         {
                             if (this.mainForm.changeTrigDelay_State(para, cH))
                             {
@@ -492,7 +492,7 @@ namespace xe043Appli
                         break;
 
                     case SETTING.TRIGSYNC_STATE:
-                        if (set == SET.MEAS)
+                        if (set == SET.FROM_AND_DATA)
                         {
                             if (this.mainForm.changeTrigSync_State(para, cH))
                             {
@@ -534,7 +534,7 @@ namespace xe043Appli
                         break;
 
                     case SETTING.AUTORANGE:
-                        if (set == SET.MEAS)
+                        if (set == SET.FROM_AND_DATA)
                         {
 
                             if (this.mainForm.changeAutoRange(para, cH))
@@ -625,7 +625,7 @@ namespace xe043Appli
                     break;
 
                     case SETTING.RANGE:
-                        if (set == SET.MEAS)
+                        if (set == SET.FROM_AND_DATA)
                         {
 
                             if (this.mainForm.changeRange((decimal)para, cH))
@@ -668,7 +668,7 @@ namespace xe043Appli
                     break;
 
                     case SETTING.ADJ_OPEN_STATE:
-                        if (set == SET.MEAS)
+                        if (set == SET.FROM_AND_DATA)
                         {
 
                             if (this.mainForm.changeOpenState(para, cH))
@@ -710,7 +710,7 @@ namespace xe043Appli
                         break;
 
                     case SETTING.ADJ_SHORT_STATE:
-                        if (set == SET.MEAS)
+                        if (set == SET.FROM_AND_DATA)
                         {
 
                             if (this.mainForm.changeShortState(para, cH))
@@ -773,7 +773,7 @@ namespace xe043Appli
             switch (setting)
             {
                 case SETTING.TRIGDELAY:
-                    if(set == SET.MEAS)
+                    if(set == SET.FROM_AND_DATA)
                     {
                         if (this.mainForm.changeTrigDelay(val, cH))
                         {
@@ -812,7 +812,7 @@ namespace xe043Appli
                  break;
 
                 case SETTING.TRIGSYNC:
-                    if (set == SET.MEAS)
+                    if (set == SET.FROM_AND_DATA)
                     {
                         if (this.mainForm.changeTrigSync(val, cH))
                         {
@@ -853,7 +853,7 @@ namespace xe043Appli
                     break;
 
                 case SETTING.RANGE:
-                    if (set == SET.MEAS)
+                    if (set == SET.FROM_AND_DATA)
                     {
                         if (this.mainForm.changeRange(val, cH))
                         {
@@ -895,7 +895,7 @@ namespace xe043Appli
                     break;
 
                 case SETTING.WAVE:
-                    if (set == SET.MEAS)
+                    if (set == SET.FROM_AND_DATA)
                     {
                         if (this.mainForm.changeWave(val, cH))
                         {
@@ -939,7 +939,7 @@ namespace xe043Appli
                     break;
 
                 case SETTING.PORT:
-                    if (set == SET.MEAS)
+                    if (set == SET.FROM_AND_DATA)
                     {
                         // The port is a system-wide setting, so cH is ignored.
                         if (this.mainForm.changePort(val))
@@ -981,7 +981,7 @@ namespace xe043Appli
             switch (setting)
             {
                 case SETTING.IPADDRESS:
-                    if(set == SET.MEAS)
+                    if(set == SET.FROM_AND_DATA)
                     {
                         if (this.mainForm.changeIPAddress(val))
                         {
@@ -1004,7 +1004,7 @@ namespace xe043Appli
 
                 case SETTING.SUBNETMASK:
 
-                    if (set == SET.MEAS)
+                    if (set == SET.FROM_AND_DATA)
                     {
                         if (this.mainForm.changeMask(val))
                         {
@@ -1026,7 +1026,7 @@ namespace xe043Appli
 
                 case SETTING.GATWAY:
 
-                    if (set == SET.MEAS)
+                    if (set == SET.FROM_AND_DATA)
                     {
                         if (this.mainForm.changeGateway(val))
                         {
@@ -1047,7 +1047,7 @@ namespace xe043Appli
                 break;
 
                 case SETTING.MAC:
-                    if(set == SET.MEAS)
+                    if(set == SET.FROM_AND_DATA)
                     {
                         if (this.mainForm.changeMAC(val))
                         {
@@ -1068,7 +1068,7 @@ namespace xe043Appli
                     break;
 
                 case SETTING.ADJ_OPEN_VALUE:
-                    if (set == SET.MEAS)
+                    if (set == SET.FROM_AND_DATA)
                     {
                         if (this.mainForm.changeOpenvalue(val, cH))
                         {
@@ -1089,7 +1089,7 @@ namespace xe043Appli
                     }
                     else if (set == SET.DATA)
                     {
-                        // Adjustment values are recorded only through SET.MEAS. SET.DATA returns
+                        // Adjustment values are recorded only through SET.FROM_AND_DATA. SET.DATA returns
                         // false and stores nothing. The same applies to the open and short dates
                         // below.
                         ret = false;
@@ -1097,7 +1097,7 @@ namespace xe043Appli
                     break;
 
                 case SETTING.ADJ_SHORT_VALUE:
-                    if (set == SET.MEAS)
+                    if (set == SET.FROM_AND_DATA)
                     {
                         if (this.mainForm.changeShortValue(val, cH))
                         {
@@ -1123,7 +1123,7 @@ namespace xe043Appli
                     break;
 
                 case SETTING.ADJ_POINT:
-                    if (set == SET.MEAS)
+                    if (set == SET.FROM_AND_DATA)
                     {
                         if (this.mainForm.changeAdjustPoint(val, cH))
                         {
@@ -1143,7 +1143,7 @@ namespace xe043Appli
                     break;
 
                 case SETTING.ADJ_OPEN_DATE:
-                    if (set == SET.MEAS)
+                    if (set == SET.FROM_AND_DATA)
                     {
                         if (this.mainForm.changeOpenDate(val, cH))
                         {
@@ -1169,7 +1169,7 @@ namespace xe043Appli
                     break;
 
                 case SETTING.ADJ_SHORT_DATE:
-                    if (set == SET.MEAS)
+                    if (set == SET.FROM_AND_DATA)
                     {
                         if (this.mainForm.changeShortDate(val, cH))
                         {

@@ -213,19 +213,19 @@ namespace xe043Appli
             if (cH == CH.BOTH)
             {
                 // Any mode other than Open is treated as Short.
-                if (adjustMode == ADJUSTMODE.Open)
+                if (adjustMode == ADJUSTMODE.OPEN)
                     SyncOpenState(CH.CH1);
                 else
                     SyncShortState(CH.CH1);
 
-                if (adjustMode == ADJUSTMODE.Open)
+                if (adjustMode == ADJUSTMODE.OPEN)
                     SyncOpenState(CH.CH2);
                 else
                     SyncShortState(CH.CH2);
             }
             else
             {
-                if (adjustMode == ADJUSTMODE.Open)
+                if (adjustMode == ADJUSTMODE.OPEN)
                     SyncOpenState(cH);
                 else
                     SyncShortState(cH);
@@ -240,19 +240,19 @@ namespace xe043Appli
             // Any mode other than Open is treated as Short.
             if (cH == CH.BOTH)
             {
-                if (adjustMode == ADJUSTMODE.Open)
+                if (adjustMode == ADJUSTMODE.OPEN)
                     SyncOpenValue(CH.CH1);
                 else
                     SyncShortValue(CH.CH1);
 
-                if (adjustMode == ADJUSTMODE.Open)
+                if (adjustMode == ADJUSTMODE.OPEN)
                     SyncOpenValue(CH.CH2);
                 else
                     SyncShortValue(CH.CH2);
             }
             else
             {
-                if (adjustMode == ADJUSTMODE.Open)
+                if (adjustMode == ADJUSTMODE.OPEN)
                     SyncOpenValue(cH);
                 else
                     SyncShortValue(cH);
@@ -267,19 +267,19 @@ namespace xe043Appli
             // Any mode other than Open is treated as Short.
             if (cH == CH.BOTH)
             {
-                if (adjustMode == ADJUSTMODE.Open)
+                if (adjustMode == ADJUSTMODE.OPEN)
                     SyncOpenDate(CH.CH1);
                 else
                     SyncShortDate(CH.CH1);
 
-                if (adjustMode == ADJUSTMODE.Open)
+                if (adjustMode == ADJUSTMODE.OPEN)
                     SyncOpenDate(CH.CH2);
                 else
                     SyncShortDate(CH.CH2);
             }
             else
             {
-                if (adjustMode == ADJUSTMODE.Open)
+                if (adjustMode == ADJUSTMODE.OPEN)
                     SyncOpenDate(cH);
                 else
                     SyncShortDate(cH);

@@ -70,7 +70,7 @@ namespace xe043Appli
                     measTime.Restart();
                     timer.Restart();
 
-                    if (trig == TRIG.READ)
+                    if (trig == TRIG.INT)
                     {
                         if (mainForm.Read(mainForm.EnableCH))
                         {
