@@ -29,9 +29,9 @@ namespace xe043Appli
         //======================================================================
         private const string FileVersionRemote = "version.json";    // 最新バージョン情報リモート
         private const string FileVersionLocal = "version.json";     // 最新バージョン情報ローカル
-        private const string UriLatestSetupRoot = "https://downloads.example/appli_pc/IM2730APP/";
-        private const string UriLatestSetup = "https://downloads.example/appli_pc/IM2730APP/version.json";
-        private const string UriCheckInternet = "https://downloads.example";
+        private readonly string UriLatestSetupRoot = Properties.Settings.Default.UpdateServer + "/appli_pc/IM2730APP/";
+        private readonly string UriLatestSetup = Properties.Settings.Default.UpdateServer + "/appli_pc/IM2730APP/version.json";
+        private readonly string UriCheckInternet = Properties.Settings.Default.UpdateServer;
 
         public bool Flag_Setup;                 // アップデートSetupファイルチェック状態保持
 
