@@ -116,7 +116,8 @@ namespace xe043Appli
             if (connected)
             {
                 ret = device.SendQueryMsg(msg, timeout, check);
-                rcvMsg = device.ReceiveBuf;
+                // Only a query has a reply; Device keeps the last one for a command without '?'.
+                rcvMsg = msg.Contains("?") ? device.ReceiveBuf : "";
                 errMsg = device.ErrorMsg;
             }
             else

@@ -221,6 +221,18 @@ namespace xe043Appli
         }
 
         /// <summary>
+        /// The settings handlers take a change made while the window can't take focus as the
+        /// instrument's own. Windows shows the window only after Load; Mono lets it take focus
+        /// already during Load, so it stays disabled until Load is done.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            Enabled = false;
+            base.OnLoad(e);
+            Enabled = true;
+        }
+
+        /// <summary>
         /// [ME]設定画面読み込み
         /// </summary>
         /// <param name="sender">(IN)画面</param>
@@ -1042,7 +1054,7 @@ namespace xe043Appli
                     {
                         MessageBox.Show(Properties.Resources.ChangeErr);
                         setting.SettingDataGet(SETTING.ADJ_OPEN_STATE, ref offon, cH);
-                        changeOpenState(offon, CH.CH1);
+                        changeOpenState(offon, cH);
                     }
                 }
 
@@ -1052,7 +1064,7 @@ namespace xe043Appli
                     {
                         MessageBox.Show(Properties.Resources.ChangeErr);
                         setting.SettingDataGet(SETTING.ADJ_SHORT_STATE, ref offon, cH);
-                        changeOpenState(offon, CH.CH1);
+                        changeShortState(offon, cH);
                     }
                 }
                 // Returns true whether or not the instrument accepted the change. Only an

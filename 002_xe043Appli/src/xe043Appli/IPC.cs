@@ -35,13 +35,14 @@ namespace xe043Appli
             ID = cRandom.Next(1000).ToString();
             // IPCチャネルの作成(クライアントチャネル側)
             clientChannel = new IpcClientChannel();
-            ChannelServices.RegisterChannel(clientChannel, true);
+            RegisterChannel(clientChannel);
 
             // オブジェクトのアクティブ化
             c_msg = (IpcInfo)Activator.GetObject(typeof(IpcInfo), @"ipc://processtrancetest/CtoS");
             // IPCチャネルの作成(サーバーチャネル側)
-            servChannel = new IpcServerChannel(@"processtrancetest_" + ID);
-            ChannelServices.RegisterChannel(servChannel, true);
+            // Named as .NET names it by default; Mono would name it like its client channel.
+            servChannel = new IpcServerChannel("ipc server", @"processtrancetest_" + ID);
+            RegisterChannel(servChannel);
 
             // サーバーリモートオブジェクトの登録
             s_msg = new IpcInfo();
@@ -147,6 +148,22 @@ namespace xe043Appli
         private void tsk_return(string com, string data)
         {
             c_msg.DataTrance(com, data);
+        }
+
+        /// <summary>
+        /// Registers with security where the runtime can secure the channel; a runtime that
+        /// cannot (Mono's IPC channels) refuses, and the channel is registered without it.
+        /// </summary>
+        private static void RegisterChannel(IChannel channel)
+        {
+            try
+            {
+                ChannelServices.RegisterChannel(channel, true);
+            }
+            catch (RemotingException)
+            {
+                ChannelServices.RegisterChannel(channel, false);
+            }
         }
 
         public void UnregisterChannel()

@@ -330,8 +330,16 @@ namespace xe043Appli
                         }
                         else if (set == SET.DATA)
                         {
-                            this.settingData.Volt = (VOLT)para;
-                            this.settingDataString.Volt = SetingCommandPara[(int)setting][para];
+                            if (cH == CH.CH1)
+                            {
+                                this.settingData.Volt = (VOLT)para;
+                                this.settingDataString.Volt = SetingCommandPara[(int)setting][para];
+                            }
+                            else if (cH == CH.CH2)
+                            {
+                                this.settingData_CH2.Volt = (VOLT)para;
+                                this.settingDataString_CH2.Volt = SetingCommandPara[(int)setting][para];
+                            }
                             ret = true;
                         }
                         break;
@@ -1127,7 +1135,7 @@ namespace xe043Appli
                     {
                         if (this.mainForm.changeAdjustPoint(val, cH))
                         {
-                            this.settingDataString.AdjustPoint = val;
+                            (cH == CH.CH2 ? this.settingDataString_CH2 : this.settingDataString).AdjustPoint = val;
                             ret = true;
                         }
                         else
@@ -1137,7 +1145,7 @@ namespace xe043Appli
                     }
                     else if (set == SET.DATA)
                     {
-                        this.settingDataString.AdjustPoint = val;
+                        (cH == CH.CH2 ? this.settingDataString_CH2 : this.settingDataString).AdjustPoint = val;
                         ret = true;
                     }
                     break;
@@ -1415,7 +1423,7 @@ namespace xe043Appli
                     {
                         if (Command_XE458.SetCable(SetingCommandPara[(int)setting][0], cH))
                         {
-                            ret = SettingSet(SET.DATA, setting, para, CH.CH1);
+                            ret = SettingSet(SET.DATA, setting, para, cH);
                         }
                         else
                         {
@@ -1427,7 +1435,7 @@ namespace xe043Appli
                     {
                         if (Command_XE458.SetCable(SetingCommandPara[(int)setting][1], cH))
                         {
-                            ret = SettingSet(SET.DATA, setting, para, CH.CH1);
+                            ret = SettingSet(SET.DATA, setting, para, cH);
                         }
                     }
                     else
