@@ -162,7 +162,7 @@ namespace InstrumentStub
         {
             line = line.Trim();
             if (line == "") return null;
-            Received.Add(line);
+            lock (Received) Received.Add(line);
             bool query = line.Contains("?");
 
             // Header up to the first space, or up to '?' when text follows it directly ("*IDN?CH1").

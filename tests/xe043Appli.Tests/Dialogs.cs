@@ -14,6 +14,8 @@ namespace xe043Appli.Tests
     public sealed class Dialogs : System.IDisposable
     {
         public readonly List<string> Texts = new List<string>();
+        /// <summary>The button pressed on a box that has it ("Yes", "OK"); other boxes are closed.</summary>
+        public string Answer;
         readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
 
         public Dialogs()
@@ -25,7 +27,11 @@ namespace xe043Appli.Tests
                     if (form.GetType().Name == "MessageBoxForm")
                     {
                         Texts.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
-                        form.Close();
+                        Button button = form.Controls.OfType<Button>().FirstOrDefault(b => b.Text == Answer);
+                        if (button != null)
+                            button.PerformClick();
+                        else
+                            form.Close();
                     }
                 }
             };

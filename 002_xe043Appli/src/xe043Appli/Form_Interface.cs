@@ -11,7 +11,7 @@ namespace xe043Appli
     {
         Device device = new Device();
         COM com = new COM();
-        Form_Main form_main;
+        internal Form_Main form_main;
         IPC ipc;
         bool connected = false;
 

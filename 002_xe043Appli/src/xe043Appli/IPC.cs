@@ -138,9 +138,8 @@ namespace xe043Appli
             }
 
             flag_trig = false;
-            flag_trig = true;
-
             mainForm.MeasurementDrawing_Invoke();
+            flag_trig = true;
 
             c_msg.DataTrance("meas", ID  + "," + timeNum + "," + measData);
         }

@@ -40,6 +40,7 @@ namespace xe043Appli
 
                 SyncVolt(CH.CH1);
                 SyncTrigsync(CH.CH1);
+                SyncTrigDelay_State(CH.CH1);
                 SyncTrigDelay(CH.CH1);
                 
                 SyncCable(CH.CH1);
@@ -63,6 +64,7 @@ namespace xe043Appli
 
                 SyncVolt(CH.CH2);
                 SyncTrigsync(CH.CH2);
+                SyncTrigDelay_State(CH.CH2);
                 SyncTrigDelay(CH.CH2);
                 
                 SyncCable(CH.CH2);
@@ -85,6 +87,7 @@ namespace xe043Appli
 
                 SyncVolt(cH);
                 SyncTrigsync(cH);
+                SyncTrigDelay_State(cH);
                 SyncTrigDelay(cH);
                
                 SyncCable(cH);
