@@ -72,7 +72,7 @@ namespace InstrumentStub
         public Dictionary<uint, uint> Registers = new Dictionary<uint, uint>();
         public List<string> Received = new List<string>();
         public int Esr;
-        public string Serial = "123456789", Version = "V1.00", FpgaMain = "00010000", FpgaSub = "00010000";
+        public string Model = "IM2730", Serial = "123456789", Version = "V1.00", FpgaMain = "00010000", FpgaSub = "00010000";
         public string Mac = "02-00-00-00-27-30";
         public string IpAddress, Mask, Gateway, LineFrequency, ChannelHeader;
         public int ControlPort;
@@ -196,7 +196,7 @@ namespace InstrumentStub
         {
             switch (cmd)
             {
-                case "*IDN?": None(a); return "HIOKI,IM2730," + (chArg ? c.Serial : Serial) + "," + Version;
+                case "*IDN?": None(a); return "HIOKI," + Model + "," + (chArg ? c.Serial : Serial) + "," + Version;
                 case "*ESR?": None(a); int esr = Esr; Esr = 0; return esr.ToString(Inv);
                 case "*CLS": None(a); Esr = 0; return null;
                 case "*RST": None(a); Reset(true); return null;

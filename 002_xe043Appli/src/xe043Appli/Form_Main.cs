@@ -223,13 +223,15 @@ namespace xe043Appli
         /// <summary>
         /// The settings handlers take a change made while the window can't take focus as the
         /// instrument's own. Windows shows the window only after Load; Mono lets it take focus
-        /// already during Load, so it stays disabled until Load is done.
+        /// already during Load, so here it can't until Load is done.
         /// </summary>
+        private new bool CanFocus { get { return loaded && base.CanFocus; } }
+        private bool loaded;
+
         protected override void OnLoad(EventArgs e)
         {
-            Enabled = false;
             base.OnLoad(e);
-            Enabled = true;
+            loaded = true;
         }
 
         /// <summary>
@@ -3985,6 +3987,7 @@ namespace xe043Appli
                 if (!setting.SettingChange(SETTING.CABLE, (int)CABLE.CABLE_05m, CH.CH1))
                 {
                     flag_SettingChang = false;
+                    MessageBox.Show(Properties.Resources.ChangeErr);
                     setting.SettingDataGet(SETTING.CABLE, ref cablemodevalue, CH.CH1);
                     changeCable(cablemodevalue);
                     return;

@@ -1836,7 +1836,7 @@ namespace xe043Appli
                     }
                     else if (cH == CH.CH2)
                     {
-                        para = (int)this.settingData.Volt;
+                        para = (int)this.settingData_CH2.Volt;
                     }
                     break;
 
