@@ -491,7 +491,7 @@ private void NumericalConversion(string data, out decimal dataV, out decimal dat
 
                 num2 = 5;
                 num3 = 2;
-                while (true)
+                while (Speeddata.Count > 0)
                 {
                     for (num = 0; num <= Speeddata.Count - 1; num++)
                     {
