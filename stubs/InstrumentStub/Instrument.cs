@@ -152,7 +152,7 @@ namespace InstrumentStub
             lock (clients) clients.Remove(client);
         }
 
-        /// <summary>Carries out one command line; returns the reply for a query, else null.</summary>
+        /// <summary>Carries out one command line; returns the reply for a query it carries out, else null.</summary>
         public string Handle(string line)
         {
             lock (gate) return Run(line);
@@ -187,8 +187,8 @@ namespace InstrumentStub
             }
             catch (Exception e) when (e is FormatException || e is OverflowException || e is ArgumentException || e is IndexOutOfRangeException)
             {
-                Esr |= 0x20;    // command error
-                return query ? "" : null;
+                Esr |= 0x20;    // command error; a refused query gets no reply
+                return null;
             }
         }
 

@@ -101,6 +101,14 @@ namespace xe043Appli.Tests
                 func.SelectedIndex = (int)FUNC.AC_10KHz;
                 Assert.Contains(Properties.Resources.ChangeErr, session.Dialogs.Texts);
                 Assert.Equal((int)FUNC.DC, func.SelectedIndex);
+
+                // A refused line frequency goes back to the instrument's 60 Hz.
+                session.Find<RadioButton>("radioButton60Hz").Checked = true;
+                Assert.Equal("60", session.Instrument.LineFrequency);
+                session.Instrument.Esr = 0x20;
+                session.Find<RadioButton>("radioButton50Hz").Checked = true;
+                Assert.Equal(2, session.Dialogs.Texts.Count(text => text == Properties.Resources.ChangeErr));
+                Assert.True(session.Find<RadioButton>("radioButton60Hz").Checked);
             }
         }
 

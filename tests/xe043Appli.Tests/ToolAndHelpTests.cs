@@ -26,6 +26,10 @@ namespace xe043Appli.Tests
                 Assert.Equal("60", session.Instrument.LineFrequency);
                 Assert.Equal(new object[] { "*IDN?", ":SYST:LFR 60" }, command.Items.Cast<object>());
 
+                command.Text = ":BOGUS?";
+                send.PerformClick();
+                Assert.Equal("Timeout or Command Error", log.Lines.Last(line => line != ""));
+
                 session.Instrument.Stop();
                 command.Text = "*IDN?";
                 send.PerformClick();

@@ -1933,6 +1933,10 @@ namespace xe043Appli
                     }
                     break;
 
+                case SETTING.LFREQ:
+                    para = (int)this.settingData.LFreq;
+                    break;
+
                 case SETTING.CABLE:
                     if (cH == CH.CH1)
                     {
