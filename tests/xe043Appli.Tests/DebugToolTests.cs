@@ -115,7 +115,7 @@ namespace xe043Appli.Tests
         }
 
         [Fact]
-        public async Task ExcelTableFillsTheGridWithEveryRowForEachSpeed()
+        public void ExcelTableFillsTheGridWithEveryRowForEachSpeed()
         {
             // Speeds in column B from row 2; rows in columns E to H, up to the first row with a gap.
             string book = WriteFile("table.csv",
@@ -135,10 +135,11 @@ namespace xe043Appli.Tests
                 "11,21,31,41,FAST", "11,21,31,41,SLOW",
                 "12,22,32,42,FAST", "12,22,32,42,SLOW" }, grid);
 
-            // No speeds: an empty table, not an endless loop.
+            // No speeds: an empty table, not an endless loop. This thread runs its messages while it
+            // waits, so the grid's Invoke from the worker gets through.
             Task<bool> headersOnly = Task.Run(() => debug.InputExcelTable(WriteFile("headers.csv", "No,Speed,,,P1,P2,P3,P4")));
-            Assert.Same(headersOnly, await Task.WhenAny(headersOnly, Task.Delay(10000)));
-            Assert.True(await headersOnly);
+            Assert.True(Session.WaitFor(() => headersOnly.IsCompleted));
+            Assert.True(headersOnly.Result);
             Assert.Empty(form.dataGridView.Rows.Cast<object>());
 
             Assert.False(debug.InputExcelTable(Path.Combine(dir, "missing.csv")));
