@@ -58,11 +58,12 @@ namespace IpcCommunication
         public event CallEventHandler OnTrance;
         public void DataTrance(string tmpcomm, string tmpdata)
         {
-            // With no subscriber the call is silently dropped; a handler added between this check
-            // and the raise is not called.
-            if (OnTrance != null)
+            // With no subscriber the call is silently dropped. The handlers are taken once, so one
+            // removed on another thread after the check is still called, never a null.
+            CallEventHandler handler = OnTrance;
+            if (handler != null)
             {
-                OnTrance(new ClassFileInfoEventArg(tmpcomm, tmpdata));
+                handler(new ClassFileInfoEventArg(tmpcomm, tmpdata));
             }
         }
     }

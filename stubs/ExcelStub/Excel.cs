@@ -3,14 +3,19 @@
 // the lines, its columns the fields; a cell past the data reads null.
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.InteropServices;
 
 namespace Microsoft.Office.Interop.Excel
 {
     public class Application
     {
+        readonly Workbooks workbooks = new Workbooks();
+        bool quit;
+
         public bool Visible { get; set; }
-        public Workbooks Workbooks { get; } = new Workbooks();
-        public void Quit() { }
+        /// <summary>An Excel that has quit no longer answers, as its process is gone.</summary>
+        public Workbooks Workbooks { get { if (quit) throw new COMException("Excel has quit"); return workbooks; } }
+        public void Quit() { quit = true; }
     }
 
     public class Workbooks

@@ -165,12 +165,10 @@ namespace InstrumentStub
             lock (Received) Received.Add(line);
             bool query = line.Contains("?");
 
-            // Header up to the first space, or up to '?' when text follows it directly ("*IDN?CH1").
+            // Header up to the first space: text glued to it ("*IDN?CH1") makes an unknown header.
             int sp = line.IndexOf(' ');
             string head = sp < 0 ? line : line.Substring(0, sp);
             string args = sp < 0 ? "" : line.Substring(sp + 1).Trim();
-            int q = head.IndexOf('?');
-            if (q >= 0 && q < head.Length - 1) { args = (head.Substring(q + 1) + " " + args).Trim(); head = head.Substring(0, q + 1); }
             string key = string.Join(":", head.TrimStart(':').TrimEnd('?').ToUpperInvariant().Split(':')
                 .Select(node => LongNodes.ContainsKey(node) ? LongNodes[node] : node));
 

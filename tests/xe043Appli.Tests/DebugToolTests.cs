@@ -89,6 +89,19 @@ namespace xe043Appli.Tests
 
             Assert.False(debug.InputCSV(Path.Combine(dir, "missing.csv")));
             Assert.False(debug.InputExcel(Path.Combine(dir, "missing.csv")));
+
+            // A version-up file shorter than the FPGA image is refused before anything is written.
+            Assert.False(debug.InputCSV(WriteFile("vup.csv", "0x1", "0x2", "0x3"), false));
+            Assert.False(instrument.Registers.ContainsKey(0x04001000));
+            Assert.False(instrument.Registers.ContainsKey(0x04000000));
+        }
+
+        [Fact]
+        public void BufferDumpThatLosesTheInstrumentFailsWithItsFileClosed()
+        {
+            instrument.Stop();
+            Assert.ThrowsAny<Exception>(() => debug.OutputCSV_FPGA(0, dir));
+            Assert.Null(debug.fp.BaseStream);
         }
 
         [Fact]

@@ -126,8 +126,10 @@ namespace xe043Appli.Tests
                 Assert.False(form.groupBoxDespSetting.Enabled);
                 Assert.True(form.radioButtonDisplayUpdate_OFF.Checked);
 
+                // The reply carries the values drawn, CH1's slots first.
+                MeasDataGetSet.ParaCH1[(int)ITEMTYPE.Z] = "1.5E+02";
                 Send(stoc, "trg", "7");
-                Assert.Equal(id + ",7,", controller.WaitFor("meas", data => data.StartsWith(id + ",")));
+                Assert.StartsWith(id + ",7,1.5E+02,", controller.WaitFor("meas", data => data.StartsWith(id + ",")));
 
                 Send(stoc, "local");
                 Assert.True(form.buttonTrigger.Enabled);
@@ -151,7 +153,7 @@ namespace xe043Appli.Tests
                 Thread.Sleep(500);
                 stoc.DataTrance("trg", "2");
                 Assert.Equal(id + ",2,測定中,", controller.WaitFor("meas", data => data.StartsWith(id + ",2,"), false));
-                Assert.Equal(id + ",1,", controller.WaitFor("meas", data => data.StartsWith(id + ",1,")));
+                Assert.DoesNotContain("測定中", controller.WaitFor("meas", data => data.StartsWith(id + ",1,")));
 
                 using (Dialogs dialogs = new Dialogs())
                 {

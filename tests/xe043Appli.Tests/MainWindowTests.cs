@@ -117,13 +117,42 @@ namespace xe043Appli.Tests
         {
             using (Session session = new Session())
             {
-                ComboBox para = session.Display("panelMeasDisply_CH1").Controls.Find("comboBoxPara1", true).OfType<ComboBox>().Single();
+                UserControlMeasDisplay display = session.Display("panelMeasDisply_CH1");
+                ComboBox para = display.Controls.Find("comboBoxPara1", true).OfType<ComboBox>().Single();
                 para.SelectedIndex = (int)ITEMTYPE.CS;
+                // Switched to DC and back, the display keeps the choice and shows its combo boxes again.
+                display.ChangeDisplyType(DISPTYPE.DC);
+                display.ChangeDisplyType(DISPTYPE.AC);
+                Assert.True(para.Visible);
                 session.Main.Close();
 
                 session.Main = new Form_Main();
                 session.Main.Show();
                 Assert.Equal(ITEMTYPE.CS, session.Display("panelMeasDisply_CH1").GetItem(PARA.Para1));
+            }
+        }
+
+        [Fact]
+        public void EachChannelsVoltageAndCableAreKeptApart()
+        {
+            using (Session session = new Session())
+            {
+                // CH2 at 0.1 V; refused changes then go back to each channel's own voltage.
+                session.Find<RadioButton>("radioButtonVolt01V_CH2").Checked = true;
+                session.Instrument.Esr = 0x20;
+                session.Find<RadioButton>("radioButtonVolt01V").Checked = true;
+                Assert.True(session.Find<RadioButton>("radioButtonVolt1V").Checked);
+                session.Instrument.Esr = 0x20;
+                session.Find<RadioButton>("radioButtonVolt1V_CH2").Checked = true;
+                Assert.True(session.Find<RadioButton>("radioButtonVolt01V_CH2").Checked);
+
+                // CH2's cable at 0.5 m; CH1's change declined goes back to CH1's 0.1 m.
+                session.Dialogs.Answer = "Yes";
+                session.Find<RadioButton>("radioButtonCable05CH2").Checked = true;
+                Assert.True(session.Find<RadioButton>("radioButtonCable05CH2").Checked);
+                session.Dialogs.Answer = "No";
+                session.Find<RadioButton>("radioButtonCable05CH1").Checked = true;
+                Assert.True(session.Find<RadioButton>("radioButtonCable01CH1").Checked);
             }
         }
 
@@ -138,6 +167,38 @@ namespace xe043Appli.Tests
                 Assert.True(Session.WaitFor(() => session.Dialogs.Texts.Contains(Properties.Resources.AdjOK)));
                 Assert.NotEqual("00,00,00,00,00,00", session.Instrument.Channels[0].OpenDate);
                 Assert.Contains(Properties.Resources.ExecutionDate, adjust.Controls.Find("labelDate", true).Single().Text);
+            }
+        }
+
+        [Fact]
+        public void RefusedCorrectionChangesGoBackToTheirOwnChannel()
+        {
+            using (Session session = new Session(false))
+            {
+                session.Instrument.Channels[1].Points = new System.Collections.Generic.List<string> { "DC", "1000" };
+                session.Main = new Form_Main();
+                Program.form_intf.form_main = session.Main;
+                session.Main.Show();
+                session.Find<TabControl>("tabControlSetting").SelectedIndex = 1;
+
+                // Refused points on CH1 go back to CH1's own points, not CH2's.
+                UserControlAdjust open1 = session.Find<Panel>("panelAdjust_CH1").Controls.OfType<UserControlAdjust>().Single(c => c.Visible);
+                int points = open1.GetAdjustPoint();
+                session.Instrument.Esr = 0x20;
+                ((Button)open1.Controls.Find("buttonEXEC", true).Single()).PerformClick();
+                Assert.Contains(Properties.Resources.AdjNG, session.Dialogs.Texts);
+                Assert.Equal(points, open1.GetAdjustPoint());
+
+                // A refused OPEN state (index 0), then SHORT state (1), on CH2 goes back on that control.
+                foreach (int mode in new[] { 0, 1 })
+                {
+                    session.Find<ListBox>("listBoxADJType").SelectedIndex = mode;
+                    UserControlAdjust adjust2 = session.Find<Panel>("panelAdjust_CH2").Controls.OfType<UserControlAdjust>().Single(c => c.Visible);
+                    RadioButton on = (RadioButton)adjust2.Controls.Find("radioButtonON", true).Single();
+                    session.Instrument.Esr = 0x20;
+                    on.Checked = true;
+                    Assert.False(on.Checked);
+                }
             }
         }
 

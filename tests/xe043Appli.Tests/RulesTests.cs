@@ -23,6 +23,12 @@ namespace xe043Appli.Tests
                 // Without the check the reply is taken as it is.
                 Assert.True(Program.form_intf.SendQueryMsg(":SYST:LFR?", 1000, false));
                 Assert.Equal("50", Program.form_intf.rcvMsg);
+
+                // A channel follows its query after a space.
+                session.Instrument.Channels[1].Temperatures = "40.0,41.0,42.0";
+                string detection, main, digital;
+                Assert.True(Command_XE458.GetDebugTemp(out detection, out main, out digital, CH.CH2));
+                Assert.Equal("42.0", digital);
             }
         }
 

@@ -92,9 +92,8 @@ namespace CommonTools
             }
             else
             {
-                // The "\\" separator is hard-coded, so a bare file name with no directory still
-                // gets a leading "\".
-                newFileName = Path.GetDirectoryName(oldFileName) + "\\" + Path.GetFileNameWithoutExtension(oldFileName) + "(" + "1" + ")" + extension;
+                // A bare file name with no directory stays bare.
+                newFileName = Path.Combine(Path.GetDirectoryName(oldFileName), Path.GetFileNameWithoutExtension(oldFileName) + "(" + "1" + ")" + extension);
             }
         }
 

@@ -208,12 +208,12 @@ namespace Communication
         {
             bool ret = true;
 
-            // The loop runs only once, so this works like an if. The result of InitHeader is
-            // overwritten, and only the result of Getmodel decides success.
+            // The loop runs only once, so this works like an if. The model is read either way;
+            // both InitHeader and Getmodel must succeed.
             while (ret)
             {
                 ret = InitHeader();
-                ret = Getmodel();
+                ret = Getmodel() && ret;
 
                 break;
             }

@@ -41,6 +41,8 @@ namespace Communication
 	        catch (Exception e) 
             {
 		        errMsg = e.Message;
+		        // The socket of a failed attempt is released.
+		        if (LanSocket != null) LanSocket.Close();
             }
 
             return ret;

@@ -19,11 +19,7 @@ namespace StringExtensions
             return str;
         }
 
-        /// <summary>
-        /// The default format "0" is not a standard DateTime format specifier, so a call without an
-        /// explicit format fails with a FormatException.
-        /// </summary>
-        public static string ValueToString(this DateTime val, string format = "0")
+        public static string ValueToString(this DateTime val, string format = "G")
         {
             string str = "";
 

@@ -1113,7 +1113,7 @@ namespace xe043Appli
             string strResponse = "";
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg(":SYSTem:FPGA:TH:TEMPerature?", cH), 10000, true, false);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg(":SYSTem:FPGA:TH:TEMPerature? ", cH), 10000, true, false);
             if (ret)
             {
                 strResponse = Program.form_intf.rcvMsg;

@@ -53,7 +53,10 @@ namespace xe043Appli
                         }
                     }
                 }
+                obj.Dispose();
             }
+            devicesC.Dispose();
+            devices.Dispose();
 
             if (retList.Count > 0)
             {
@@ -94,7 +97,10 @@ namespace xe043Appli
                         retList.Add(device);
                     }
                 }
+                obj.Dispose();
             }
+            devicesC.Dispose();
+            devices.Dispose();
 
             // COM20 すぐにシリアルを開ける環境を作る
             // windows Update 時にカーソルを出すため
@@ -159,7 +165,10 @@ namespace xe043Appli
                         }
                     }
                 }
+                obj.Dispose();
             }
+            devicesC.Dispose();
+            devices.Dispose();
 
             if (retList.Count > 0)
             {

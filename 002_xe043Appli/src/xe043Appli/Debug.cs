@@ -23,7 +23,8 @@ namespace xe043Appli
         Form_Debug debugForm;
         
         
-        Microsoft.Office.Interop.Excel.Application ExcelApp = new Microsoft.Office.Interop.Excel.Application();
+        // Each import quits its Excel, so each one starts its own.
+        Microsoft.Office.Interop.Excel.Application ExcelApp;
         
         List<string> Exceldata = new List<string>();
         List<List<string>> Tabledata = new List<List<string>>();
@@ -111,7 +112,7 @@ namespace xe043Appli
             }
             dataV = Convert.ToInt32(Program.form_intf.rcvMsg.Substring(2, 8), 16);
             
-            return dataI.ValueToString("G") + "," + dataV.ValueToString("G");
+            return dataV.ValueToString("G") + "," + dataI.ValueToString("G");
         }
 
 
@@ -409,6 +410,7 @@ private void NumericalConversion(string data, out decimal dataV, out decimal dat
             debugForm.Progress_text_Invoke("Excelファイル読み込み中…");
 
             Exceldata.Clear();
+            ExcelApp = new Microsoft.Office.Interop.Excel.Application();
             ExcelApp.Visible = false;
             //Excelファイルを閉じた状態で処理
             try
@@ -464,6 +466,7 @@ private void NumericalConversion(string data, out decimal dataV, out decimal dat
             Tabledata.Clear();
             Speeddata.Clear();
 
+            ExcelApp = new Microsoft.Office.Interop.Excel.Application();
             ExcelApp.Visible = false;
             //Excelファイルを閉じた状態で処理
             try
@@ -723,18 +726,24 @@ private void NumericalConversion(string data, out decimal dataV, out decimal dat
 
             if (OpenFile(path))
             {
-                // 2048 reads of 16 bits cover exactly one 4096-byte block.
-                for (int i = 1; i <= 2048; i++)
+                // 2048 reads of 16 bits cover exactly one 4096-byte block. A reply that doesn't
+                // parse ends the dump with its exception, the lines before it kept in the file.
+                try
                 {
-                    Read("16", address.ToString(), false);
-                    data = Convert.ToUInt16(Program.form_intf.rcvMsg, 16);
-                    outdata = data.ToString();
-                    OutputStreamLine(outdata);
+                    for (int i = 1; i <= 2048; i++)
+                    {
+                        Read("16", address.ToString(), false);
+                        data = Convert.ToUInt16(Program.form_intf.rcvMsg, 16);
+                        outdata = data.ToString();
+                        OutputStreamLine(outdata);
 
-                    address = address + 2;
+                        address = address + 2;
+                    }
                 }
-
-                CloseStream();
+                finally
+                {
+                    CloseStream();
+                }
 
             }
         }
@@ -755,7 +764,8 @@ private void NumericalConversion(string data, out decimal dataV, out decimal dat
                     debugcheck2 = (ushort)((debugcheck & 0xFFF000) >> 8);
                     if (Write("16", "0x04001000", debugcheck2.ToString(), false) == false)
                     {
-                        return false;
+                        flg = false;
+                        break;
                     }
 
                     for (uint address = 0x4000000; address <= 0x4000FFF;)
@@ -801,6 +811,13 @@ private void NumericalConversion(string data, out decimal dataV, out decimal dat
             int cnt = 0;
             bool flg = false;
 
+            // The image fills 0x401F000 to 0x414FFFC: a file with fewer words is refused before
+            // anything is written.
+            if (count < (0x414FFFC - 0x401F000) / 4 + 1)
+            {
+                return false;
+            }
+
             do
             {
                 debugcheck2 = (ushort)((debugcheck & 0xFFF000) >> 8);
@@ -823,7 +840,7 @@ private void NumericalConversion(string data, out decimal dataV, out decimal dat
                     }
                     // The check runs before the increment, so the word at 0x414FFFC is the last
                     // one written. In total this is (0x414FFFC - 0x401F000) / 4 + 1 = 312320
-                    // words, which Exceldata must hold regardless of count.
+                    // words, which count was checked against.
                     if (debugcheck == 0x414FFFC)
                     {
                         break;

@@ -329,11 +329,11 @@ namespace xe043Appli
                 {
                     // The identity reply is comma separated and its third field is shown. Too few
                     // fields, or any other throw, ends up in the catch.
-                    Command_XE458.CmdIDN(out strCH1, "CH1");
+                    Command_XE458.CmdIDN(out strCH1, " CH1");
                     string[] strSplitID = strCH1.Split(new char[] { ',' });
                     labelID_CH1.Text = strSplitID[2];
 
-                    Command_XE458.CmdIDN(out strCH2, "CH2");
+                    Command_XE458.CmdIDN(out strCH2, " CH2");
                     string[] strSplitID2 = strCH2.Split(new char[] { ',' });
                     labelID_CH2.Text = strSplitID2[2];
                 }
@@ -577,13 +577,13 @@ namespace xe043Appli
         // ログの表示
         public void OutputLog_Invoke(string strMsg)
         {
-            outputdata = strMsg;
             try
             {
-                // Called from non-UI threads. Invoke runs OutputLog on the UI thread and blocks
-                // until it finishes. Any exception, for example once the window handle is gone
-                // after closing, is dropped so the calling thread keeps running.
-                this.Invoke(new Delegate(OutputLog));       // 外部制御
+                // Called from non-UI threads. Invoke sets the message and runs OutputLog on the UI
+                // thread, one caller at a time, and blocks until it finishes. Any exception, for
+                // example once the window handle is gone after closing, is dropped so the calling
+                // thread keeps running.
+                this.Invoke(new Delegate(() => { outputdata = strMsg; OutputLog(); }));       // 外部制御
             }
             catch
             { }
@@ -4268,6 +4268,8 @@ namespace xe043Appli
             sf.LineAlignment = StringAlignment.Center;
             // The text is left-aligned and centred vertically inside the item bounds.
             e.Graphics.DrawString(listBoxADJType.Items[e.Index].ToString(), e.Font, myBrush, e.Bounds, sf);
+            myBrush.Dispose();
+            sf.Dispose();
 
             e.DrawFocusRectangle();
 

@@ -139,6 +139,8 @@ namespace xe043Appli
 
             flag_trig = false;
             mainForm.MeasurementDrawing_Invoke();
+            // The values drawn: CH1's sixteen slots, then CH2's.
+            measData = string.Join(",", MeasDataGetSet.ParaCH1) + "," + string.Join(",", MeasDataGetSet.ParaCH2);
             flag_trig = true;
 
             c_msg.DataTrance("meas", ID  + "," + timeNum + "," + measData);

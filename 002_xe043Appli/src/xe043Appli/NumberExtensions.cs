@@ -251,11 +251,10 @@ namespace xe043Appli
                 }
                 unit = "p";
             }
-            else if (unitNum >= (int)SI.z)
+            else if (unitNum >= (int)SI.f)
             {
-                // This branch covers exponents from -21 up to -13. The offset is taken from f, so
-                // exponents below -15 give a negative offset and a scale below 1, and digit rises
-                // above 5. It is then held at F5.
+                // This branch covers exponents from -15 up to -13; smaller ones are shown as they
+                // came.
                 calc = Math.Pow(10, (unitNum - (int)SI.f));
                 digit = (5 - ((int)(unitNum - (int)SI.f)));
                 dataNum *= calc;

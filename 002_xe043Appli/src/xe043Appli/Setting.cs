@@ -1825,7 +1825,7 @@ namespace xe043Appli
         public bool SettingDataGet(SETTING setting, ref int para, CH cH = CH.CH1)
         {
 
-            bool ret = false;
+            bool ret = true;
 
             switch (setting)
             {
@@ -1988,7 +1988,7 @@ namespace xe043Appli
         public bool SettingDataGet(SETTING setting, ref decimal para, CH cH = CH.CH1)
         {
 
-            bool ret = false;
+            bool ret = true;
 
             switch (setting)
             {
@@ -2042,7 +2042,7 @@ namespace xe043Appli
         /// </summary>
         public bool SettingDataGet(SETTING setting, ref string para, CH cH = CH.CH1)
         {
-            bool ret = false;
+            bool ret = true;
 
             switch (setting)
             {

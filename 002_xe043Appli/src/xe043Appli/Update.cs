@@ -63,7 +63,9 @@ namespace xe043Appli
             // 最新リリースバージョンチェック
             if (!CheckLatestVersion())
             {
-                if (dispmsg) MessageBox.Show(string.Format(Properties.Resources.MsgUpdateLatestVersion, GetVersionString(Application.ProductVersion)), Properties.Resources.StrAppName, MessageBoxButtons.OK, MessageBoxIcon.Information); 
+                // No version information read: the check failed, not a latest version.
+                if (dispmsg && latest_ver_setup == null) MessageBox.Show(Properties.Resources.MsgUpdateDownloadFailed, Properties.Resources.StrAppName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                else if (dispmsg) MessageBox.Show(string.Format(Properties.Resources.MsgUpdateLatestVersion, GetVersionString(Application.ProductVersion)), Properties.Resources.StrAppName, MessageBoxButtons.OK, MessageBoxIcon.Information); 
                 return;
             }
 
@@ -126,6 +128,7 @@ namespace xe043Appli
                 string folder_temp  = FolderTemporary;
                 string fullfilename_latest_cap_size = Path.Combine(folder_temp, FileVersionLocal);
 
+                latest_ver_setup = null;
                 webclient = new WebClient();
                 // LatestVesrion情報を取得する
                 webclient.DownloadFile(UriLatestSetup, fullfilename_latest_cap_size);
@@ -137,7 +140,6 @@ namespace xe043Appli
                     json = sr.ReadToEnd();
                 }
 
-                latest_ver_setup = null;
                 latest_ver_setup = Json2Object<LatestVersionSetup>(json);    // 最新バージョン情報
                 Console.WriteLine(latest_ver_setup.SetupLists[0].SetupName);
 
@@ -312,7 +314,7 @@ namespace xe043Appli
                     return;
                 }
                 string fullfilename_setup = Path.Combine(folder_temp, latest_ver_setup.SetupLists[0].SetupName);
-                Uri URI_setup = new Uri(string.Format("{0}/{1}", UriLatestSetupRoot, latest_ver_setup.SetupLists[0].SetupName));
+                Uri URI_setup = new Uri(string.Format("{0}{1}", UriLatestSetupRoot, latest_ver_setup.SetupLists[0].SetupName));
 
                 // 進捗状況表示フォーム
                 progress = new Form_Progress();

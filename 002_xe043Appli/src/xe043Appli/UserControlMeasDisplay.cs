@@ -406,9 +406,10 @@ namespace xe043Appli
         }
 
         /// <summary>
-        /// Setting SelectedIndex below raises the change handlers, and disptype is only updated at
-        /// the end of each case. The handlers therefore run under the previous display type.
-        /// Leaving DC or Diode for AC, they do not save the restored indices; they only redraw.
+        /// Setting SelectedIndex below raises the change handlers. DC and Diode set disptype first,
+        /// so the fixed indices are not saved over the AC choices; AC sets it at the end, so
+        /// leaving DC or Diode for AC the handlers do not save the restored indices; they only
+        /// redraw. AC then shows the combo boxes and the rows that DC and Diode hid.
         /// </summary>
         public void ChangeDisplyType(DISPTYPE type)
         {
@@ -431,8 +432,14 @@ namespace xe043Appli
                         this.comboBoxPara4.SelectedIndex = Properties.Settings.Default.comboBoxPara4_CH2;
                     }
                     this.disptype = DISPTYPE.AC;
+                    foreach (ComboBox comboBox in comboBoxPara)
+                    {
+                        comboBox.Visible = true;
+                    }
+                    UserControlMeasDisplay_Load(this, null);
                     break;
                 case DISPTYPE.DC:
+                    this.disptype = DISPTYPE.DC;
                     // All four selections get the same fixed index. Only row 1 stays visible, and
                     // its unit is preset until the next MeasurementDrawing call overwrites it.
                     comboBoxPara1.SelectedIndex = 9;
@@ -450,9 +457,9 @@ namespace xe043Appli
                     labelUnit2.Visible = false;
                     labelUnit3.Visible = false;
                     labelUnit4.Visible = false;
-                    this.disptype = DISPTYPE.DC;
                     break;
                 case DISPTYPE.Diode:
+                    this.disptype = DISPTYPE.Diode;
                     // Same layout as DC, with a different fixed index and unit.
                     comboBoxPara1.SelectedIndex = 14;
                     comboBoxPara2.SelectedIndex = 14;
@@ -469,7 +476,6 @@ namespace xe043Appli
                     labelUnit2.Visible = false;
                     labelUnit3.Visible = false;
                     labelUnit4.Visible = false;
-                    this.disptype = DISPTYPE.Diode;
                     break;
                 default:
                     break;
