@@ -23,9 +23,6 @@ namespace xe043Appli
         Form_Debug debugForm;
         
         
-        // Each import quits its Excel, so each one starts its own.
-        Microsoft.Office.Interop.Excel.Application ExcelApp;
-        
         List<string> Exceldata = new List<string>();
         List<List<string>> Tabledata = new List<List<string>>();
         List<string> Speeddata = new List<string>();
@@ -410,7 +407,8 @@ private void NumericalConversion(string data, out decimal dataV, out decimal dat
             debugForm.Progress_text_Invoke("Excelファイル読み込み中…");
 
             Exceldata.Clear();
-            ExcelApp = new Microsoft.Office.Interop.Excel.Application();
+            // Each import quits its Excel, so each one starts its own.
+            Microsoft.Office.Interop.Excel.Application ExcelApp = new Microsoft.Office.Interop.Excel.Application();
             ExcelApp.Visible = false;
             //Excelファイルを閉じた状態で処理
             try
@@ -466,7 +464,8 @@ private void NumericalConversion(string data, out decimal dataV, out decimal dat
             Tabledata.Clear();
             Speeddata.Clear();
 
-            ExcelApp = new Microsoft.Office.Interop.Excel.Application();
+            // Each import quits its Excel, so each one starts its own.
+            Microsoft.Office.Interop.Excel.Application ExcelApp = new Microsoft.Office.Interop.Excel.Application();
             ExcelApp.Visible = false;
             //Excelファイルを閉じた状態で処理
             try
