@@ -18,12 +18,12 @@ namespace Communication
         public string ErrMsg { get { return errMsg; } }
     
         // インタフェースを開始
-        public virtual bool OpenInterface(string val1)
+        public virtual bool OpenInterface(string port)
         {
             return false;
         }
 
-        public virtual bool OpenInterface(string val1,string val2)
+        public virtual bool OpenInterface(string ipaddress, string port)
         {
             return false;
         }

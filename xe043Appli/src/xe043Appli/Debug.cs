@@ -139,18 +139,18 @@ private void NumericalConversion(string data, out decimal dataV, out decimal dat
         public bool Write(string bit, string address, string data, bool display = true)
         {
             string sendMsg = "";
-            bool checkbox = false;
+            bool ret = false;
 
             sendMsg = ":FACT:SYSTem:FPGA:WRITE " + bit + "," + address + "," + data;
 
-            checkbox = Program.form_intf.SendQueryMsg(sendMsg, 1000);
+            ret = Program.form_intf.SendQueryMsg(sendMsg, 1000);
 
             if (display)
             {
                 debugForm.Display(">>" + sendMsg);
             }
 
-            return checkbox;
+            return ret;
         }
 
         public void Read(string bit, string address, bool display = true)
@@ -458,8 +458,8 @@ private void NumericalConversion(string data, out decimal dataV, out decimal dat
         public bool InputExcelTable(string excelPath)
         {
             int num = 1;
-            int num2;
-            int num3 = 2;
+            int column;
+            int row = 2;
             bool BreakLoop = false;
             Tabledata.Clear();
             Speeddata.Clear();
@@ -491,8 +491,8 @@ private void NumericalConversion(string data, out decimal dataV, out decimal dat
                     }
                 }
 
-                num2 = 5;
-                num3 = 2;
+                column = 5;
+                row = 2;
                 while (Speeddata.Count > 0)
                 {
                     for (num = 0; num <= Speeddata.Count - 1; num++)
@@ -500,9 +500,9 @@ private void NumericalConversion(string data, out decimal dataV, out decimal dat
                         List<string> tablelist = new List<string>();
                         // Columns E to H form one table row. An empty cell in any of them ends the
                         // whole table.
-                        for (num2 =5; num2 <= 8; num2++)
+                        for (column =5; column <= 8; column++)
                         {
-                            Range MyCol = MySheet.Cells[num3, num2] as Range; //列
+                            Range MyCol = MySheet.Cells[row, column] as Range; //列
                             if (MyCol.Value2 != null)
                             {
                                 object data = MyCol.Value2;
@@ -524,7 +524,7 @@ private void NumericalConversion(string data, out decimal dataV, out decimal dat
                     }
 
                     if (BreakLoop) { break; }
-                    num3 += 1;
+                    row += 1;
                 }
 
             }

@@ -455,54 +455,54 @@ namespace xe043Appli
                 // 時刻、日付を取得
                 if (EnableCH == CH.BOTH)
                 {
-                    string retstr1;
-                    string retstr2;
-                    string retstr3;
+                    string year;
+                    string month;
+                    string day;
                     // The adjust and calibration dates come back as three parts and are shown
                     // joined by "/". A failed read leaves the label unchanged.
-                    if (Command_XE458.GetAdjTime(out retstr1, out retstr2, out retstr3, CH.CH1))
+                    if (Command_XE458.GetAdjTime(out year, out month, out day, CH.CH1))
                     {
-                        labelAdjDataCH1.Text = retstr1 + "/" + retstr2 + "/" + retstr3;
+                        labelAdjDataCH1.Text = year + "/" + month + "/" + day;
                     }
-                    if (Command_XE458.GetCalTime(out retstr1, out retstr2, out retstr3, CH.CH1))
+                    if (Command_XE458.GetCalTime(out year, out month, out day, CH.CH1))
                     {
-                        labelCalDataCH1.Text = retstr1 + "/" + retstr2 + "/" + retstr3;
+                        labelCalDataCH1.Text = year + "/" + month + "/" + day;
                     }
-                    if (Command_XE458.GetAdjTime(out retstr1, out retstr2, out retstr3, CH.CH2))
+                    if (Command_XE458.GetAdjTime(out year, out month, out day, CH.CH2))
                     {
-                        labelAdjDataCH2.Text = retstr1 + "/" + retstr2 + "/" + retstr3;
+                        labelAdjDataCH2.Text = year + "/" + month + "/" + day;
                     }
-                    if (Command_XE458.GetCalTime(out retstr1, out retstr2, out retstr3, CH.CH2))
+                    if (Command_XE458.GetCalTime(out year, out month, out day, CH.CH2))
                     {
-                        labelCalDataCH2.Text = retstr1 + "/" + retstr2 + "/" + retstr3;
+                        labelCalDataCH2.Text = year + "/" + month + "/" + day;
                     }
                 }
                 else if (EnableCH == CH.CH1)
                 {
-                    string retstr1;
-                    string retstr2;
-                    string retstr3;
-                    if (Command_XE458.GetAdjTime(out retstr1, out retstr2, out retstr3, CH.CH1))
+                    string year;
+                    string month;
+                    string day;
+                    if (Command_XE458.GetAdjTime(out year, out month, out day, CH.CH1))
                     {
-                        labelAdjDataCH1.Text = retstr1 + "/" + retstr2 + "/" + retstr3;
+                        labelAdjDataCH1.Text = year + "/" + month + "/" + day;
                     }
-                    if (Command_XE458.GetCalTime(out retstr1, out retstr2, out retstr3, CH.CH1))
+                    if (Command_XE458.GetCalTime(out year, out month, out day, CH.CH1))
                     {
-                        labelCalDataCH1.Text = retstr1 + "/" + retstr2 + "/" + retstr3;
+                        labelCalDataCH1.Text = year + "/" + month + "/" + day;
                     }
                 }
                 else if (EnableCH == CH.CH2)
                 {
-                    string retstr1;
-                    string retstr2;
-                    string retstr3;
-                    if (Command_XE458.GetAdjTime(out retstr1, out retstr2, out retstr3, CH.CH2))
+                    string year;
+                    string month;
+                    string day;
+                    if (Command_XE458.GetAdjTime(out year, out month, out day, CH.CH2))
                     {
-                        labelAdjDataCH2.Text = retstr1 + "/" + retstr2 + "/" + retstr3;
+                        labelAdjDataCH2.Text = year + "/" + month + "/" + day;
                     }
-                    if (Command_XE458.GetCalTime(out retstr1, out retstr2, out retstr3, CH.CH2))
+                    if (Command_XE458.GetCalTime(out year, out month, out day, CH.CH2))
                     {
-                        labelCalDataCH2.Text = retstr1 + "/" + retstr2 + "/" + retstr3;
+                        labelCalDataCH2.Text = year + "/" + month + "/" + day;
                     }
                 }
             }
@@ -751,8 +751,8 @@ namespace xe043Appli
                     string str;
                     // The unit text comes from ParaUnit and is passed as the third argument to the
                     // display.
-                    string measValue = MeasDataGetSet.ParaUnit[(int)itemid];
-                    string unitValue = "";
+                    string unitStr = MeasDataGetSet.ParaUnit[(int)itemid];
+                    string unitStr_SI = "";
                     if (ch == CH.CH1)
                     {
                         str = MeasDataGetSet.ParaCH1[(int)itemid];
@@ -776,13 +776,13 @@ namespace xe043Appli
                         }
                         else
                         {
-                            NumberExtensions.EXPtoUNIT(str, out str, out unitValue);
+                            NumberExtensions.EXPtoUNIT(str, out str, out unitStr_SI);
                         }
                     }
 
                     // A leading '+' is dropped: "+1.234E-03" becomes "1.234E-03". A '-' is kept.
                     str = str.TrimStart(new char[] { '+' });                                   //+表示を削除
-                    measDisplay[(int)ch][(int)tptype].MeasurementDrawing((PARA)i, str, measValue, unitValue);
+                    measDisplay[(int)ch][(int)tptype].MeasurementDrawing((PARA)i, str, unitStr, unitStr_SI);
                 }
                 catch
                 {
@@ -794,42 +794,42 @@ namespace xe043Appli
 
 
             //測定時間
-            string strTime;
-            string strCtime;
-            string strTime_un = "";
-            string strCtime_un = "";
-            string strTime_uch;
+            string strV;
+            string strI;
+            string strV_un = "";
+            string strI_un = "";
+            string strStatus;
 
             if (ch == CH.CH1)
             {
-                strTime = MeasDataGetSet.ParaCH1[(int)ITEMTYPE.V];
-                strCtime = MeasDataGetSet.ParaCH1[(int)ITEMTYPE.I];
+                strV = MeasDataGetSet.ParaCH1[(int)ITEMTYPE.V];
+                strI = MeasDataGetSet.ParaCH1[(int)ITEMTYPE.I];
                 // The CH1 status comes from measData.Valid and the CH2 status from
                 // measData_CH2.Valid.
-                strTime_uch = MeasDataGetSet.measData.Valid;
+                strStatus = MeasDataGetSet.measData.Valid;
 
             }
             else
             {
-                strTime = MeasDataGetSet.ParaCH2[(int)ITEMTYPE.V];
-                strCtime = MeasDataGetSet.ParaCH2[(int)ITEMTYPE.I];
-                strTime_uch = MeasDataGetSet.measData_CH2.Valid;
+                strV = MeasDataGetSet.ParaCH2[(int)ITEMTYPE.V];
+                strI = MeasDataGetSet.ParaCH2[(int)ITEMTYPE.I];
+                strStatus = MeasDataGetSet.measData_CH2.Valid;
             }
 
-            // The time fields use the same format switch. The unit is split out here and joined
+            // V and I use the same format switch. The unit is split out here and joined
             // back onto the number when drawn.
             if (comboBoxMeasFormat.SelectedIndex == 1)
             {
-                NumberExtensions.EXPtoUNIT(strCtime, out strCtime, out strCtime_un);
-                NumberExtensions.EXPtoUNIT(strTime, out strTime, out strTime_un);
+                NumberExtensions.EXPtoUNIT(strI, out strI, out strI_un);
+                NumberExtensions.EXPtoUNIT(strV, out strV, out strV_un);
             }
 
-            strTime = strTime.TrimStart(new char[] { '+' });
-            strCtime = strCtime.TrimStart(new char[] { '+' });
+            strV = strV.TrimStart(new char[] { '+' });
+            strI = strI.TrimStart(new char[] { '+' });
 
             // The V and I monitor values are shown together.
-            measDisplay[(int)ch][(int)tptype].MoniDrawing(strTime + strTime_un, strCtime + strCtime_un);
-            measDisplay[(int)ch][(int)tptype].StatusDrawing(strTime_uch);
+            measDisplay[(int)ch][(int)tptype].MoniDrawing(strV + strV_un, strI + strI_un);
+            measDisplay[(int)ch][(int)tptype].StatusDrawing(strStatus);
         }
 
         /// <summary>
@@ -2122,27 +2122,27 @@ namespace xe043Appli
         public bool changeAdjustPoint(string value, CH cH = CH.CH1)
         {
             bool ret = false;
-            int list=0;
+            int pointBit=0;
             int keta = 1;
 
             try
             {
-                // The ",end" sentinel keeps split[array] inside the array after the last real
+                // The ",end" sentinel keeps split[splitIndex] inside the array after the last real
                 // entry has matched. It can never equal a command frequency.
                 value += ",end";
                 String[] split = value.Split(',');  // 校正する周波数を格納
 
                 // 個数分 
-                int array = 0;
+                int splitIndex = 0;
                 for (int count = 0; count < ListFREQ_command.Count; count++)
                 {
                     // Entries must follow ListFREQ_command order; an out-of-order entry stops
                     // later ones from matching. For example, "120,1000" sets bits 1 and 2 and
                     // gives 6.
-                    if (ListFREQ_command[count] == split[array])
+                    if (ListFREQ_command[count] == split[splitIndex])
                     {
-                        list = list | keta;
-                        array++;
+                        pointBit = pointBit | keta;
+                        splitIndex++;
                     }
                     keta = keta * 2;
                 }
@@ -2151,13 +2151,13 @@ namespace xe043Appli
                 // controls.
                 if (cH == CH.CH1)
                 {
-                    ctrl_OPEN_CH1.SetAdjustPoint(list);
-                    ctrl_SHORT_CH1.SetAdjustPoint(list);
+                    ctrl_OPEN_CH1.SetAdjustPoint(pointBit);
+                    ctrl_SHORT_CH1.SetAdjustPoint(pointBit);
                 }
                 else 
                 {
-                    ctrl_OPEN_CH2.SetAdjustPoint(list);
-                    ctrl_SHORT_CH2.SetAdjustPoint(list);
+                    ctrl_OPEN_CH2.SetAdjustPoint(pointBit);
+                    ctrl_SHORT_CH2.SetAdjustPoint(pointBit);
                 }
 
                 ret = true;
@@ -2516,12 +2516,12 @@ namespace xe043Appli
             decimal decimalget = 0;
 
             // Any rejected field clears this, and then SetLAN is not sent.
-            bool flag = true;
+            bool allAccepted = true;
 
             // IPアドレス
             if (!setting.SettingChange(SETTING.IPADDRESS, this.textBoxIPadress.Text,CH.CH1))
             {
-                flag = false;
+                allAccepted = false;
                 MessageBox.Show("IP Address:\r\n" + Properties.Resources.ChangeErr);
                 // The field is refilled with the value setting holds for it. strGet is reused for
                 // each field.
@@ -2532,7 +2532,7 @@ namespace xe043Appli
             // サブネットマスク
             if (!setting.SettingChange(SETTING.SUBNETMASK, this.textBoxSubnetmask.Text, CH.CH1))
             {
-                flag = false;
+                allAccepted = false;
                 MessageBox.Show("Subnet Mask:\r\n" + Properties.Resources.ChangeErr);
                 setting.SettingDataGet(SETTING.SUBNETMASK, ref strGet, CH.CH1);
                 changeMask(strGet);
@@ -2541,7 +2541,7 @@ namespace xe043Appli
             // ゲートウェイ
             if (!setting.SettingChange(SETTING.GATWAY, this.textBoxGatway.Text, CH.CH1))
             {
-                flag = false;
+                allAccepted = false;
                 MessageBox.Show("Gateway:\r\n" + Properties.Resources.ChangeErr);
                 setting.SettingDataGet(SETTING.GATWAY, ref strGet, CH.CH1);
                 changeGateway(strGet);
@@ -2550,14 +2550,14 @@ namespace xe043Appli
             // ポート番号
             if (!setting.SettingChange(SETTING.PORT, this.numericUpDownPort.Value, CH.CH1))
             {
-                flag = false;
+                allAccepted = false;
                 MessageBox.Show("Port:\r\n" + Properties.Resources.ChangeErr);
                 setting.SettingDataGet(SETTING.PORT, ref decimalget, CH.CH1);
                 changePort(decimalget);
             }
 
             // SetLAN is sent only when all four fields were accepted.
-            if (flag)
+            if (allAccepted)
             {
                 // LANデータが初期化されるので、状態の再取得を行わない
                 if (!Command_XE458.SetLAN())
@@ -2778,19 +2778,15 @@ namespace xe043Appli
         /// </summary>
         private void buttonTimeRead_Click(object sender, EventArgs e)
         {
-            string retstr1;
-            Command_XE458.GetDate(out retstr1);
+            string dateReply;
+            Command_XE458.GetDate(out dateReply);
 
-            string retstr2;
-            Command_XE458.GetTime(out retstr2);
+            string timeReply;
+            Command_XE458.GetTime(out timeReply);
 
             // Both replies are comma separated. They are shown as date parts joined by '/' and
             // time parts joined by ':'.
-            string retstr3 = retstr1.Replace(',', '/');
-
-            string retstr4 = retstr2.Replace(',', ':');
-
-            textBoxTime.Text = retstr3 + " " + retstr4;
+            textBoxTime.Text = dateReply.Replace(',', '/') + " " + timeReply.Replace(',', ':');
         }
 
         /// <summary>

@@ -1634,38 +1634,38 @@ namespace xe043Appli
                 break;
 
                 case SETTING.RANGE:
-                    int num = 0;
-                    // The range row is zero-based but the device range number is one-based, so num
+                    int rangeNo = 0;
+                    // The range row is zero-based but the device range number is one-based, so rangeNo
                     // is the table index plus one (for example, para 4 is "1kΩ", which sends "5").
                     // A para outside 0..10 throws on the array index before any command is sent.
                     if (SetingCommandPara[(int)setting][para] == "100mΩ")
-                        num = 1;
+                        rangeNo = 1;
                     else if (SetingCommandPara[(int)setting][para] == "1Ω")
-                        num = 2;
+                        rangeNo = 2;
                     else if (SetingCommandPara[(int)setting][para] == "10Ω")
-                        num = 3;
+                        rangeNo = 3;
                     else if (SetingCommandPara[(int)setting][para] == "100Ω")
-                        num = 4;
+                        rangeNo = 4;
                     else if (SetingCommandPara[(int)setting][para] == "1kΩ")
-                        num = 5;
+                        rangeNo = 5;
                     else if (SetingCommandPara[(int)setting][para] == "3kΩ")
-                        num = 6;
+                        rangeNo = 6;
                     else if (SetingCommandPara[(int)setting][para] == "10kΩ")
-                        num = 7;
+                        rangeNo = 7;
                     else if (SetingCommandPara[(int)setting][para] == "100kΩ")
-                        num = 8;
+                        rangeNo = 8;
                     else if (SetingCommandPara[(int)setting][para] == "1MΩ")
-                        num = 9;
+                        rangeNo = 9;
                     else if (SetingCommandPara[(int)setting][para] == "10MΩ")
-                        num = 10;
+                        rangeNo = 10;
                     else if (SetingCommandPara[(int)setting][para] == "100MΩ")
-                        num = 11;
+                        rangeNo = 11;
 
 
                     // The device gets the one-based number as text, while SettingSet below still
                     // receives the zero-based index. The stored Range is therefore a table index,
                     // not an ohm value.
-                    if (Command_XE458.SetRange(num.ValueToString(), cH))
+                    if (Command_XE458.SetRange(rangeNo.ValueToString(), cH))
                     {
                         ret = SettingSet(SET.DATA, setting, para, cH);
                     }
@@ -2190,11 +2190,11 @@ namespace xe043Appli
 
             // len is the last valid index, so the loop bound is inclusive.
             int len = this.SetingCommandPara[(int)setting].Length - 1;
-            int se = (int)setting;
+            int settingIndex = (int)setting;
 
             for (int i = 0; i <= len; i++)
             {
-                if (paraStr == this.SetingCommandPara[se][i])
+                if (paraStr == this.SetingCommandPara[settingIndex][i])
                 {
                     paraNum = i;
                     ret = true;

@@ -373,7 +373,7 @@ namespace xe043Appli
         {
             string msg = "";
             bool ret = false;
-            int command = 0;
+            int rangeNo = 0;
 
             // The flag passed to GetRange is the inverse of autoRange: auto range ON sends false,
             // OFF sends true.
@@ -391,49 +391,49 @@ namespace xe043Appli
                 // The device returns a range code, which is turned into the label used in the
                 // RANGE table. For example, reply "5" becomes "1kΩ", and that label is then looked
                 // up in the table.
-                StringExtensions.TryParse.StringToValue(msg, out command);
+                StringExtensions.TryParse.StringToValue(msg, out rangeNo);
 
-                if (command == 1)
+                if (rangeNo == 1)
                 {
                     msg = "100mΩ";
                 }
-                else if (command == 2)
+                else if (rangeNo == 2)
                 {
                     msg = "1Ω";
                 }
-                else if (command == 3)
+                else if (rangeNo == 3)
                 {
                     msg = "10Ω";
                 }
-                else if (command == 4)
+                else if (rangeNo == 4)
                 {
                     msg = "100Ω";
                 }
-                else if (command == 5)
+                else if (rangeNo == 5)
                 {
                     msg = "1kΩ";
                 }
-                else if (command == 6)
+                else if (rangeNo == 6)
                 {
                     msg = "3kΩ";
                 }
-                else if (command == 7)
+                else if (rangeNo == 7)
                 {
                     msg = "10kΩ";
                 }
-                else  if (command == 8)
+                else  if (rangeNo == 8)
                 {
                     msg = "100kΩ";
                 }
-                else  if (command == 9)
+                else  if (rangeNo == 9)
                 {
                     msg = "1MΩ";
                 }
-                else  if (command == 10)
+                else  if (rangeNo == 10)
                 {
                     msg = "10MΩ";
                 }
-                else if (command == 11)
+                else if (rangeNo == 11)
                 {
                     msg = "100MΩ";
                 }

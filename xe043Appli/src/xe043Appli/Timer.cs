@@ -31,13 +31,13 @@ namespace xe043Appli
             cancelTokenSource = new CancellationTokenSource();
             CancellationToken token = cancelTokenSource.Token;
 
-            var p = new Progress<long>(CallbackFromProgress);
-            var q = new Progress<bool>(CallbackFromProgressError);
+            var progress = new Progress<long>(CallbackFromProgress);
+            var progressError = new Progress<bool>(CallbackFromProgressError);
             bool ret = false;
 
             // If the token is cancelled before the task starts, Task.Run throws
             // OperationCanceledException here, and MeasurementDrawingEnd is never called.
-            ret = await Task.Run(()=> MeasTimer(p, q, interval, trig, token), token);
+            ret = await Task.Run(()=> MeasTimer(progress, progressError, interval, trig, token), token);
 
             mainForm.MeasurementDrawingEnd(ret);
 

@@ -126,16 +126,16 @@ namespace xe043Appli
             {
                 // Temporaryファイル名を決める
                 string folder_temp  = FolderTemporary;
-                string fullfilename_latest_cap_size = Path.Combine(folder_temp, FileVersionLocal);
+                string fullfilename_version = Path.Combine(folder_temp, FileVersionLocal);
 
                 latest_ver_setup = null;
                 webclient = new WebClient();
                 // LatestVesrion情報を取得する
-                webclient.DownloadFile(UriLatestSetup, fullfilename_latest_cap_size);
+                webclient.DownloadFile(UriLatestSetup, fullfilename_version);
                 webclient.Dispose();
                 // 一時ファイルでLatestVesrion情報を読み込む
                 string json = "";
-                using (StreamReader sr = new StreamReader(fullfilename_latest_cap_size, Encoding.UTF8))
+                using (StreamReader sr = new StreamReader(fullfilename_version, Encoding.UTF8))
                 {
                     json = sr.ReadToEnd();
                 }
@@ -144,7 +144,7 @@ namespace xe043Appli
                 Console.WriteLine(latest_ver_setup.SetupLists[0].SetupName);
 
                 // 一時ファイル削除
-                File.Delete(fullfilename_latest_cap_size);
+                File.Delete(fullfilename_version);
 
                 if (latest_ver_setup == null)
                     return false;
