@@ -16,7 +16,7 @@ namespace CommonTools
 
             double base_digit, ret;
 
-            base_digit = Math.Pow(10.0, (double)digit);
+            base_digit = Math.Pow(10.0, digit);
 
             if (val > 0.0)
             {

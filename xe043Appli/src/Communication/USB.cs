@@ -165,7 +165,7 @@ namespace Communication
         {
 	        while (serialPort.BytesToRead > 0)
 	        {
-                int val = serialPort.ReadChar();
+                serialPort.ReadChar();
 	        }
         }
 

@@ -123,7 +123,7 @@ private void NumericalConversion(string data, out decimal dataV, out decimal dat
             {
                 string V = data.Substring(2, 4);
                 string I = data.Substring(6, 4);
-                dataV = Convert.ToUInt16(V, 16); ;
+                dataV = Convert.ToUInt16(V, 16);
                 dataI = Convert.ToUInt16(I, 16);
             }
             catch
@@ -348,7 +348,7 @@ private void NumericalConversion(string data, out decimal dataV, out decimal dat
                     while (sr.EndOfStream == false)
                     {
                         string stBuffer = sr.ReadLine();
-                        Exceldata.Insert(Exceldata.Count, Convert.ToString(stBuffer));
+                        Exceldata.Insert(Exceldata.Count, stBuffer);
                         num += 1;
                         if (num % 100 == 0)
                         {

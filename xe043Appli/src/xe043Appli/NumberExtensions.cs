@@ -133,7 +133,7 @@ namespace xe043Appli
                 // The mantissa and the decimal places together keep five fixed digits. An offset
                 // of 0 gives F5 and an offset of 2 gives F3. For "1.25E+5" the result is "125.000"
                 // with unit "k".
-                digit = (5 - ((int)(unitNum - (int)SI.T)));
+                digit = (5 - (unitNum - (int)SI.T));
                 dataNum *= calc;
                 // A negative digit count cannot form a valid "F" format, so the default number
                 // format is used instead.
@@ -150,7 +150,7 @@ namespace xe043Appli
             else if (unitNum >= (int)SI.G)
             {
                 calc = Math.Pow(10, (unitNum - (int)SI.G));
-                digit = (5 - ((int)(unitNum - (int)SI.G)));
+                digit = (5 - (unitNum - (int)SI.G));
                 dataNum *= calc;
                 if ((digit) >= 0)
                 {
@@ -165,7 +165,7 @@ namespace xe043Appli
             else if (unitNum >= (int)SI.M)
             {
                 calc = Math.Pow(10, (unitNum - (int)SI.M));
-                digit = (5 - ((int)(unitNum - (int)SI.M)));
+                digit = (5 - (unitNum - (int)SI.M));
                 dataNum *= calc;
                 if ((digit) >= 0)
                 {
@@ -180,7 +180,7 @@ namespace xe043Appli
             else if (unitNum >= (int)SI.K)
             {
                 calc = Math.Pow(10, (unitNum - (int)SI.K));
-                digit = (5 - ((int)(unitNum - (int)SI.K)));
+                digit = (5 - (unitNum - (int)SI.K));
                 dataNum *= calc;
                 if ((digit) >= 0)
                 {
@@ -195,7 +195,7 @@ namespace xe043Appli
             else if (unitNum > -1)
             {
                 calc = Math.Pow(10, unitNum);
-                digit = (5 - ((int)(unitNum)));
+                digit = (5 - unitNum);
                 dataNum *= calc;
                 if ((digit) >= 0)
                 {
@@ -213,7 +213,7 @@ namespace xe043Appli
                 // starts at the next lower prefix. So there is no negative digit check here.
                 // "2E-2" gives offset 1, F4, "20.0000" m.
                 calc = Math.Pow(10, (unitNum - (int)SI.m));
-                digit = (5 - ((int)(unitNum - (int)SI.m)));
+                digit = (5 - (unitNum - (int)SI.m));
                 dataNum *= calc;
                 data_UNIT = dataNum.ValueToString("F" + digit.ValueToString());
                 unit = "m";
@@ -221,7 +221,7 @@ namespace xe043Appli
             else if (unitNum >= (int)SI.u)
             {
                 calc = Math.Pow(10, (unitNum - (int)SI.u));
-                digit = (5 - ((int)(unitNum - (int)SI.u)));
+                digit = (5 - (unitNum - (int)SI.u));
                 dataNum *= calc;
                 data_UNIT = dataNum.ValueToString("F" + digit.ValueToString());
                 unit = "μ";
@@ -229,7 +229,7 @@ namespace xe043Appli
             else if (unitNum >= (int)SI.n)
             {
                 calc = Math.Pow(10, (unitNum - (int)SI.n));
-                digit = (5 - ((int)(unitNum - (int)SI.n)));
+                digit = (5 - (unitNum - (int)SI.n));
                 dataNum *= calc;
                 data_UNIT = dataNum.ValueToString("F" + digit.ValueToString());
                 unit = "n";
@@ -237,7 +237,7 @@ namespace xe043Appli
             else if (unitNum >= (int)SI.p)
             {
                 calc = Math.Pow(10, (unitNum - (int)SI.p));
-                digit = (5 - ((int)(unitNum - (int)SI.p)));
+                digit = (5 - (unitNum - (int)SI.p));
                 dataNum *= calc;
                 // The offset here runs 0 to 2, so digit is 5 or less and the F5 limit is never
                 // passed.
@@ -256,7 +256,7 @@ namespace xe043Appli
                 // This branch covers exponents from -15 up to -13; smaller ones are shown as they
                 // came.
                 calc = Math.Pow(10, (unitNum - (int)SI.f));
-                digit = (5 - ((int)(unitNum - (int)SI.f)));
+                digit = (5 - (unitNum - (int)SI.f));
                 dataNum *= calc;
                 if ((digit) <= 5)
                 {
@@ -323,7 +323,7 @@ namespace xe043Appli
 
             //IM2730表記を通常の小数表記へ変更
             calc = Math.Pow(10, unitNum);
-            digit = (5 - ((int)(unitNum)));
+            digit = (5 - unitNum);
             dataNum *= calc;
             // Negative exponents make digit larger than 5, so decimal places are held at F5.
             // "1.25E-3" gives "0.00125".

@@ -125,8 +125,7 @@ namespace xe043Appli
             try
             {
                 // Temporaryファイル名を決める
-                string folder_temp  = FolderTemporary;
-                string fullfilename_version = Path.Combine(folder_temp, FileVersionLocal);
+                string fullfilename_version = Path.Combine(FolderTemporary, FileVersionLocal);
 
                 latest_ver_setup = null;
                 webclient = new WebClient();
@@ -307,13 +306,12 @@ namespace xe043Appli
             try
             {
                 // Setupファイル名を決める
-                string folder_temp  = FolderTemporary;
                 if (!IsPlainFileName(latest_ver_setup.SetupLists[0].SetupName))
                 {
                     Flag_Setup = false;
                     return;
                 }
-                string fullfilename_setup = Path.Combine(folder_temp, latest_ver_setup.SetupLists[0].SetupName);
+                string fullfilename_setup = Path.Combine(FolderTemporary, latest_ver_setup.SetupLists[0].SetupName);
                 Uri URI_setup = new Uri(string.Format("{0}{1}", UriLatestSetupRoot, latest_ver_setup.SetupLists[0].SetupName));
 
                 // 進捗状況表示フォーム
@@ -430,7 +428,6 @@ namespace xe043Appli
 
         public LatestVersionSetup()
         {
-            var _setuplists = new LatestVersionSetup.SetupList();
         }
 
         //======================================================================
