@@ -1,4 +1,5 @@
 using System;
+using static Communication.Communication;
 
 namespace Communication
 {
@@ -87,7 +88,7 @@ namespace Communication
         }
 
         // コマンドを送信: check=true ESRで確認
-        public bool SendQueryMsg(string strMsg, long timeout = 1000, bool check = true)
+        public bool SendQueryMsg(string strMsg, long timeout = DEF_TIMEOUT, bool check = true)
         {
             bool ret = false;
 
@@ -121,7 +122,7 @@ namespace Communication
         {
             bool ret = false;
 
-            ret = intf.SendQueryMsg("*ESR?", 1000);
+            ret = intf.SendQueryMsg("*ESR?", DEF_TIMEOUT);
 
             byte esrVal;
 
@@ -129,13 +130,13 @@ namespace Communication
             // that does not parse, so it is reported as an ESR command error.
             if (StringExtensions.TryParse.StringToValue(intf.MsgBuf,out esrVal) == true)
             {
-                if ((esrVal & 0x10) == 0x10)
+                if (((ESR)esrVal & ESR.EXE) == ESR.EXE)
                 {
                     errorMsg = "実行エラー";
 
                     ret = false;
                 }
-                else if ((esrVal & 0x20) == 0x20)
+                else if (((ESR)esrVal & ESR.CME) == ESR.CME)
                 {
                     errorMsg = "コマンドエラー";
 
@@ -227,7 +228,7 @@ namespace Communication
             string[] words;
 
             // check is false here because the *IDN? reply is parsed directly.
-            ret = SendQueryMsg("*IDN?", 1000, false);
+            ret = SendQueryMsg("*IDN?", DEF_TIMEOUT, false);
 
             if (ret == true)
             {
@@ -287,7 +288,7 @@ namespace Communication
         {
             // The current channel header setting is saved first, then header output is turned off,
             // so later replies carry only values.
-            if (SendQueryMsg(":SYST:HEAD:CHAN?", 1000, true) == true)
+            if (SendQueryMsg(":SYST:HEAD:CHAN?", DEF_TIMEOUT, true) == true)
             {
 	            xe043Appli.Setting.SettingbackupDataString.ChHeader = receiveBuf;
             }
@@ -296,7 +297,7 @@ namespace Communication
 	            xe043Appli.Setting.SettingbackupDataString.ChHeader = "OFF";
             }
 
-            bool ret = SendQueryMsg(":SYST:HEAD:CHAN OFF", 1000, true);
+            bool ret = SendQueryMsg(":SYST:HEAD:CHAN OFF", DEF_TIMEOUT, true);
 
             return ret;
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Management;
+using static Communication.Communication;
 
 
 
@@ -56,7 +57,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(":ABOR", 1000, false);
+            ret = Program.form_intf.SendQueryMsg(":ABOR", DEF_TIMEOUT, false);
             errMsg = Program.form_intf.errMsg;
 
             return ret;
@@ -66,7 +67,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg("*TRG", 1000, false);
+            ret = Program.form_intf.SendQueryMsg("*TRG", DEF_TIMEOUT, false);
             errMsg = Program.form_intf.errMsg;
 
             return ret;
@@ -83,7 +84,7 @@ namespace xe043Appli
 
             // check and log are passed through so the background poll can turn off the per-call
             // error check and logging.
-            ret = Program.form_intf.SendQueryMsg(AddCHArg(":READ? ", cH), 10000, check, log);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg(":READ? ", cH), LONG_TIMEOUT, check, log);
             if (ret)
             {
                 rcvMsg = Program.form_intf.rcvMsg;
@@ -103,7 +104,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg(":FETC? ", cH), 1000, check, log);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg(":FETC? ", cH), DEF_TIMEOUT, check, log);
             if (ret)
                 rcvMsg = Program.form_intf.rcvMsg;
             else
@@ -111,7 +112,7 @@ namespace xe043Appli
                 rcvMsg = Program.form_intf.errMsg;
                 // Clears the instrument's status and error queue after a failed fetch, so the
                 // stale error does not fail the next query. The result of this clear is ignored.
-                Program.form_intf.SendQueryMsg("*CLS", 1000, false);
+                Program.form_intf.SendQueryMsg("*CLS", DEF_TIMEOUT, false);
             }
 
             MeasDataGetSet.MeasDataSet(rcvMsg, dISPTYPE, mEASVALIDMODE, cH);
@@ -127,7 +128,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg("*IDN?" + CH, 1000, true);
+            ret = Program.form_intf.SendQueryMsg("*IDN?" + CH, DEF_TIMEOUT, true);
             if (ret)
                 rcvMsg = Program.form_intf.rcvMsg;
             else
@@ -140,7 +141,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(":SYST:HEAD:CHAN " + offon, 1000, true);
+            ret = Program.form_intf.SendQueryMsg(":SYST:HEAD:CHAN " + offon, DEF_TIMEOUT, true);
             errMsg = Program.form_intf.errMsg;
 
             return ret;
@@ -150,7 +151,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg("FREQ " + mode, 1000, true);
+            ret = Program.form_intf.SendQueryMsg("FREQ " + mode, DEF_TIMEOUT, true);
             errMsg = Program.form_intf.errMsg;
 
             return ret;
@@ -160,7 +161,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg("FREQ?", 1000, true);
+            ret = Program.form_intf.SendQueryMsg("FREQ?", DEF_TIMEOUT, true);
             if (ret)
                 rcvMsg = Program.form_intf.rcvMsg;
             else
@@ -177,7 +178,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg_comma("VOLT ", cH) + volt, 1000, true);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg_comma("VOLT ", cH) + volt, DEF_TIMEOUT, true);
             errMsg = Program.form_intf.errMsg;
 
             return ret;
@@ -187,7 +188,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg("VOLT? ", cH), 1000, true);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg("VOLT? ", cH), DEF_TIMEOUT, true);
             if (ret)
                 rcvMsg = Program.form_intf.rcvMsg;
             else
@@ -200,7 +201,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg_comma("SPEE ", cH) + mode, 1000, true);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg_comma("SPEE ", cH) + mode, DEF_TIMEOUT, true);
             errMsg = Program.form_intf.errMsg;
 
             return ret;
@@ -210,7 +211,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg("SPEE? ", cH), 1000, true);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg("SPEE? ", cH), DEF_TIMEOUT, true);
             if (ret)
                 rcvMsg = Program.form_intf.rcvMsg;
             else
@@ -223,7 +224,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg_comma("RANG ", cH) + mode, 1000, true);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg_comma("RANG ", cH) + mode, DEF_TIMEOUT, true);
             errMsg = Program.form_intf.errMsg;
 
             return ret;
@@ -233,7 +234,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg("RANG? ", cH), 1000, true, log);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg("RANG? ", cH), DEF_TIMEOUT, true, log);
             if (ret)
                 rcvMsg = Program.form_intf.rcvMsg;
             else
@@ -246,7 +247,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg_comma("RANG:AUTO ", cH) + offon, 1000, true);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg_comma("RANG:AUTO ", cH) + offon, DEF_TIMEOUT, true);
             errMsg = Program.form_intf.errMsg;
 
             return ret;
@@ -256,7 +257,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg("RANG:AUTO? ", cH), 1000, true);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg("RANG:AUTO? ", cH), DEF_TIMEOUT, true);
             if (ret)
                 rcvMsg = Program.form_intf.rcvMsg;
             else
@@ -269,7 +270,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg_comma("TRIG:DEL:STAT ", cH) + mode, 1000, true);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg_comma("TRIG:DEL:STAT ", cH) + mode, DEF_TIMEOUT, true);
             errMsg = Program.form_intf.errMsg;
 
             return ret;
@@ -279,7 +280,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg("TRIG:DEL:STAT? ", cH), 1000, true);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg("TRIG:DEL:STAT? ", cH), DEF_TIMEOUT, true);
             if (ret)
                 rcvMsg = Program.form_intf.rcvMsg;
             else
@@ -292,7 +293,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg_comma("TRIG:DEL ", cH) + mode, 1000, true);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg_comma("TRIG:DEL ", cH) + mode, DEF_TIMEOUT, true);
             errMsg = Program.form_intf.errMsg;
 
             return ret;
@@ -302,7 +303,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg("TRIG:DEL? ", cH), 1000, true);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg("TRIG:DEL? ", cH), DEF_TIMEOUT, true);
             if (ret)
                 rcvMsg = Program.form_intf.rcvMsg;
             else
@@ -315,7 +316,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg_comma(":WAVe:NUM ", cH) + num, 1000, true);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg_comma(":WAVe:NUM ", cH) + num, DEF_TIMEOUT, true);
             errMsg = Program.form_intf.errMsg;
 
             return ret;
@@ -325,7 +326,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg(":WAVe:NUM? ", cH), 1000, true);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg(":WAVe:NUM? ", cH), DEF_TIMEOUT, true);
             if (ret)
                 rcvMsg = Program.form_intf.rcvMsg;
             else
@@ -338,7 +339,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg_comma(":SSO ", cH) + onoff, 1000, true);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg_comma(":SSO ", cH) + onoff, DEF_TIMEOUT, true);
             errMsg = Program.form_intf.errMsg;
 
             return ret;
@@ -349,7 +350,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg(":SSO? ", cH), 1000, true);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg(":SSO? ", cH), DEF_TIMEOUT, true);
             if (ret)
                 rcvMsg = Program.form_intf.rcvMsg;
             else
@@ -363,7 +364,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg_comma(":SSO:WAIT ", cH) + num, 1000, true);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg_comma(":SSO:WAIT ", cH) + num, DEF_TIMEOUT, true);
             errMsg = Program.form_intf.errMsg;
 
             return ret;
@@ -374,7 +375,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg(":SSO:WAIT? ", cH), 1000, true);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg(":SSO:WAIT? ", cH), DEF_TIMEOUT, true);
             if (ret)
                 rcvMsg = Program.form_intf.rcvMsg;
             else
@@ -390,7 +391,7 @@ namespace xe043Appli
 
             address = address.Replace('.', ',');
 
-            ret = Program.form_intf.SendQueryMsg(":SYST:COMM:LAN:IPAD " + address, 1000, true);
+            ret = Program.form_intf.SendQueryMsg(":SYST:COMM:LAN:IPAD " + address, DEF_TIMEOUT, true);
             errMsg = Program.form_intf.errMsg;
 
             return ret;
@@ -400,7 +401,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(":SYST:COMM:LAN:IPAD?", 1000, true);
+            ret = Program.form_intf.SendQueryMsg(":SYST:COMM:LAN:IPAD?", DEF_TIMEOUT, true);
             if (ret)
                 rcvMsg = Program.form_intf.rcvMsg.Replace(',', '.');
             else
@@ -415,7 +416,7 @@ namespace xe043Appli
 
             address = address.Replace('.', ',');
 
-            ret = Program.form_intf.SendQueryMsg(":SYST:COMM:LAN:SMAS " + address, 1000, true);
+            ret = Program.form_intf.SendQueryMsg(":SYST:COMM:LAN:SMAS " + address, DEF_TIMEOUT, true);
             errMsg = Program.form_intf.errMsg;
 
             return ret;
@@ -425,7 +426,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(":SYST:COMM:LAN:SMAS?", 1000, true);
+            ret = Program.form_intf.SendQueryMsg(":SYST:COMM:LAN:SMAS?", DEF_TIMEOUT, true);
             if (ret)
                 rcvMsg = Program.form_intf.rcvMsg.Replace(',', '.');
             else
@@ -440,7 +441,7 @@ namespace xe043Appli
 
             address = address.Replace('.', ',');
 
-            ret = Program.form_intf.SendQueryMsg(":SYST:COMM:LAN:GAT " + address, 1000, true);
+            ret = Program.form_intf.SendQueryMsg(":SYST:COMM:LAN:GAT " + address, DEF_TIMEOUT, true);
             errMsg = Program.form_intf.errMsg;
 
             return ret;
@@ -450,7 +451,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(":SYST:COMM:LAN:GAT?", 1000, true);
+            ret = Program.form_intf.SendQueryMsg(":SYST:COMM:LAN:GAT?", DEF_TIMEOUT, true);
             if (ret)
                 rcvMsg = Program.form_intf.rcvMsg.Replace(',', '.');
             else
@@ -463,7 +464,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(":SYST:COMM:LAN:CONT " + port, 1000, true);
+            ret = Program.form_intf.SendQueryMsg(":SYST:COMM:LAN:CONT " + port, DEF_TIMEOUT, true);
             errMsg = Program.form_intf.errMsg;
 
             return ret;
@@ -473,7 +474,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(":SYST:COMM:LAN:CONT?", 1000, true);
+            ret = Program.form_intf.SendQueryMsg(":SYST:COMM:LAN:CONT?", DEF_TIMEOUT, true);
             if (ret)
                 rcvMsg = Program.form_intf.rcvMsg;
             else
@@ -486,7 +487,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(":SYST:COMM:LAN:UPD", 1000, true);
+            ret = Program.form_intf.SendQueryMsg(":SYST:COMM:LAN:UPD", DEF_TIMEOUT, true);
             errMsg = Program.form_intf.errMsg;
 
             return ret;
@@ -496,7 +497,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(":SYST:COMM:LAN:MAC?", 1000, true);
+            ret = Program.form_intf.SendQueryMsg(":SYST:COMM:LAN:MAC?", DEF_TIMEOUT, true);
             if (ret)
                 rcvMsg = Program.form_intf.rcvMsg;
             else
@@ -513,7 +514,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(":SYST:COMM:LAN:UPD", 1000, false);
+            ret = Program.form_intf.SendQueryMsg(":SYST:COMM:LAN:UPD", DEF_TIMEOUT, false);
             errMsg = Program.form_intf.errMsg;
 
             return ret;
@@ -523,7 +524,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg("*RST", 1000, true);
+            ret = Program.form_intf.SendQueryMsg("*RST", DEF_TIMEOUT, true);
             errMsg = Program.form_intf.errMsg;
 
             return ret;
@@ -533,7 +534,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(":PRES", 1000, true);
+            ret = Program.form_intf.SendQueryMsg(":PRES", DEF_TIMEOUT, true);
             errMsg = Program.form_intf.errMsg;
 
             return ret;
@@ -543,7 +544,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(":SYST:DATE " + year + "," + month + "," + day, 1000, true, true);
+            ret = Program.form_intf.SendQueryMsg(":SYST:DATE " + year + "," + month + "," + day, DEF_TIMEOUT, true, true);
             errMsg = Program.form_intf.errMsg;
 
             return ret;
@@ -553,7 +554,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(":SYSTem:DATE?", 1000, true);
+            ret = Program.form_intf.SendQueryMsg(":SYSTem:DATE?", DEF_TIMEOUT, true);
             if (ret)
                 rcvMsg = Program.form_intf.rcvMsg;
             else
@@ -568,7 +569,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(":SYST:TIME " + hour + "," + minute + "," + seconds, 1000, true);
+            ret = Program.form_intf.SendQueryMsg(":SYST:TIME " + hour + "," + minute + "," + seconds, DEF_TIMEOUT, true);
             errMsg = Program.form_intf.errMsg;
 
             return ret;
@@ -578,7 +579,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(":SYST:TIME?", 1000, true);
+            ret = Program.form_intf.SendQueryMsg(":SYST:TIME?", DEF_TIMEOUT, true);
             if (ret)
                 rcvMsg = Program.form_intf.rcvMsg;
             else
@@ -591,7 +592,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(":SYSTem:FPGA? " + idn, 1000, true);
+            ret = Program.form_intf.SendQueryMsg(":SYSTem:FPGA? " + idn, DEF_TIMEOUT, true);
             if (ret)
                 rcvMsg = Program.form_intf.rcvMsg;
             else
@@ -608,7 +609,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg(":SYSTem:FPGA:TH? ", cH), 1000, true);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg(":SYSTem:FPGA:TH? ", cH), DEF_TIMEOUT, true);
             if (ret)
                 rcvMsg = Program.form_intf.rcvMsg;
             else
@@ -624,7 +625,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg_comma(":FUNC ", cH) + mode, 1000, true);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg_comma(":FUNC ", cH) + mode, DEF_TIMEOUT, true);
             errMsg = Program.form_intf.errMsg;
 
             return ret;
@@ -634,7 +635,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg(":FUNC? ", cH), 1000, true);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg(":FUNC? ", cH), DEF_TIMEOUT, true);
             if (ret)
                 rcvMsg = Program.form_intf.rcvMsg;
             else
@@ -647,7 +648,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(":SYST:LFR " + Frequency, 1000, true);
+            ret = Program.form_intf.SendQueryMsg(":SYST:LFR " + Frequency, DEF_TIMEOUT, true);
             errMsg = Program.form_intf.errMsg;
 
             return ret;
@@ -657,7 +658,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(":SYST:LFR?", 1000, true);
+            ret = Program.form_intf.SendQueryMsg(":SYST:LFR?", DEF_TIMEOUT, true);
             if (ret)
                 rcvMsg = Program.form_intf.rcvMsg;
             else
@@ -670,7 +671,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg_comma("FETC:ITEM ", cH) + Item, 1000, true);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg_comma("FETC:ITEM ", cH) + Item, DEF_TIMEOUT, true);
             errMsg = Program.form_intf.errMsg;
 
             return ret;
@@ -680,7 +681,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg("FETC:ITEM? ", cH), 1000, true);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg("FETC:ITEM? ", cH), DEF_TIMEOUT, true);
             if (ret)
                 rcvMsg = Program.form_intf.rcvMsg;
             else
@@ -696,7 +697,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg_comma(":MEAS:VAL ", cH) + StringExtensions.StringExtensions.ValueToString(bit, "G"), 1000, true);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg_comma(":MEAS:VAL ", cH) + StringExtensions.StringExtensions.ValueToString(bit, "G"), DEF_TIMEOUT, true);
             errMsg = Program.form_intf.errMsg;
 
             return ret;
@@ -706,7 +707,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg(":MEAS:VAL? ", cH), 1000, true);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg(":MEAS:VAL? ", cH), DEF_TIMEOUT, true);
             if (ret)
                 rcvMsg = Program.form_intf.rcvMsg;
             else
@@ -728,7 +729,7 @@ namespace xe043Appli
 
             try
             {
-                ret = Program.form_intf.SendQueryMsg(AddCHArg(":MON? ", cH), 1000, check, log);
+                ret = Program.form_intf.SendQueryMsg(AddCHArg(":MON? ", cH), DEF_TIMEOUT, check, log);
                 if (ret)
                 {
                     str = Program.form_intf.rcvMsg;
@@ -757,7 +758,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg_comma("CORR:POIN ", cH) + str, 1000, true);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg_comma("CORR:POIN ", cH) + str, DEF_TIMEOUT, true);
             errMsg = Program.form_intf.errMsg;
 
             return ret;
@@ -767,7 +768,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg("CORR:POIN? ", cH), 1000, true);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg("CORR:POIN? ", cH), DEF_TIMEOUT, true);
             if (ret)
                 rcvMsg = Program.form_intf.rcvMsg;
             else
@@ -780,7 +781,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg_comma("CORR:CABL ", cH) + length, 1000, true);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg_comma("CORR:CABL ", cH) + length, DEF_TIMEOUT, true);
             errMsg = Program.form_intf.errMsg;
 
             return ret;
@@ -790,7 +791,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg("CORR:CABL? ", cH), 1000, true);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg("CORR:CABL? ", cH), DEF_TIMEOUT, true);
             if (ret)
                 rcvMsg = Program.form_intf.rcvMsg;
             else
@@ -807,7 +808,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg("CORR:OPEN ", cH), 1000, false);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg("CORR:OPEN ", cH), DEF_TIMEOUT, false);
             errMsg = Program.form_intf.errMsg;
 
             return ret;
@@ -817,7 +818,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg_comma("CORR:OPEN:STAT ", cH) + onoff, 1000, true);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg_comma("CORR:OPEN:STAT ", cH) + onoff, DEF_TIMEOUT, true);
             errMsg = Program.form_intf.errMsg;
 
             return ret;
@@ -827,7 +828,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg("CORR:OPEN:STAT? ", cH), 1000, true);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg("CORR:OPEN:STAT? ", cH), DEF_TIMEOUT, true);
             if (ret)
                 rcvMsg = Program.form_intf.rcvMsg;
             else
@@ -872,7 +873,7 @@ namespace xe043Appli
             minute = "";
             second = "";
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg(":CORRection:OPEN:DATetime? ", cH), 1000, true);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg(":CORRection:OPEN:DATetime? ", cH), DEF_TIMEOUT, true);
             if (ret)
             {
                 str = Program.form_intf.rcvMsg;
@@ -902,7 +903,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg("CORR:OPEN:DATA? ", cH), 1000, true);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg("CORR:OPEN:DATA? ", cH), DEF_TIMEOUT, true);
             if (ret)
                 rcvMsg = Program.form_intf.rcvMsg;
             else
@@ -918,7 +919,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg("CORR:SHOR ", cH), 1000, false);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg("CORR:SHOR ", cH), DEF_TIMEOUT, false);
             errMsg = Program.form_intf.errMsg;
 
             return ret;
@@ -944,7 +945,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg_comma("CORR:SHOR:STAT ", cH) + onoff, 1000, true);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg_comma("CORR:SHOR:STAT ", cH) + onoff, DEF_TIMEOUT, true);
             errMsg = Program.form_intf.errMsg;
 
             return ret;
@@ -954,7 +955,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg("CORR:SHOR:STAT? ", cH), 1000, true);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg("CORR:SHOR:STAT? ", cH), DEF_TIMEOUT, true);
             if (ret)
                 rcvMsg = Program.form_intf.rcvMsg;
             else
@@ -967,7 +968,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg("CORR:SHOR:DATA? ", cH), 1000, true);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg("CORR:SHOR:DATA? ", cH), DEF_TIMEOUT, true);
             if (ret)
                 rcvMsg = Program.form_intf.rcvMsg;
             else
@@ -987,7 +988,7 @@ namespace xe043Appli
             minute = "";
             second = "";
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg(":CORRection:SHORt:DATetime? ", cH), 1000, true);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg(":CORRection:SHORt:DATetime? ", cH), DEF_TIMEOUT, true);
             if (ret)
             {
                 str = Program.form_intf.rcvMsg;
@@ -1025,7 +1026,7 @@ namespace xe043Appli
             month = "";
             day = "";
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg(":SYST:ADJ:DATE? ", cH), 1000, true);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg(":SYST:ADJ:DATE? ", cH), DEF_TIMEOUT, true);
             if (ret)
             {
                 str = Program.form_intf.rcvMsg;
@@ -1056,7 +1057,7 @@ namespace xe043Appli
             month = "";
             day = "";
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg(":SYST:CAL:DATE? ", cH), 1000, true);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg(":SYST:CAL:DATE? ", cH), DEF_TIMEOUT, true);
             if (ret)
             {
                 str = Program.form_intf.rcvMsg;
@@ -1085,7 +1086,7 @@ namespace xe043Appli
 
             // Sent with no channel argument and with logging off. The reply is not parsed or
             // stored.
-            ret = Program.form_intf.SendQueryMsg(":READ?", 10000, true, false);
+            ret = Program.form_intf.SendQueryMsg(":READ?", LONG_TIMEOUT, true, false);
             errMsg = Program.form_intf.errMsg;
 
             return ret;
@@ -1095,7 +1096,7 @@ namespace xe043Appli
         {
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(":FACT:DATA:MEAS? " + mode, 1000, true);
+            ret = Program.form_intf.SendQueryMsg(":FACT:DATA:MEAS? " + mode, DEF_TIMEOUT, true);
             if (ret)
                 rcvMsg = Program.form_intf.rcvMsg;
             else
@@ -1113,7 +1114,7 @@ namespace xe043Appli
             string strResponse = "";
             bool ret = false;
 
-            ret = Program.form_intf.SendQueryMsg(AddCHArg(":SYSTem:FPGA:TH:TEMPerature? ", cH), 10000, true, false);
+            ret = Program.form_intf.SendQueryMsg(AddCHArg(":SYSTem:FPGA:TH:TEMPerature? ", cH), LONG_TIMEOUT, true, false);
             if (ret)
             {
                 strResponse = Program.form_intf.rcvMsg;

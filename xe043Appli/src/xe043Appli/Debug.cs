@@ -7,6 +7,7 @@ using Microsoft.Office;
 using Microsoft.Office.Interop.Excel;
 using Range = Microsoft.Office.Interop.Excel.Range;
 using StringExtensions;
+using static Communication.Communication;
 
 namespace xe043Appli
 {
@@ -86,26 +87,26 @@ namespace xe043Appli
             decimal dataI;
             dataI = 0;
 
-            if (ch == 0)
+            if (ch == CH.CH1)
             {
-                Program.form_intf.SendQueryMsg(":FACT:SYSTem:FPGA:READ? 32,0x02000078", 10000);
+                Program.form_intf.SendQueryMsg(":FACT:SYSTem:FPGA:READ? 32,0x02000078", LONG_TIMEOUT);
             }
             else if (ch == CH.CH2)
             {
-                Program.form_intf.SendQueryMsg(":FACT:SYSTem:FPGA:READ? 32,0x0100007C", 10000);
+                Program.form_intf.SendQueryMsg(":FACT:SYSTem:FPGA:READ? 32,0x0100007C", LONG_TIMEOUT);
             }
 
             // Skips the first two characters of the reply and parses 8 hex digits. Values of
             // 0x80000000 and above come out negative from ToInt32.
             dataI = Convert.ToInt32(Program.form_intf.rcvMsg.Substring(2, 8), 16);
             
-            if (ch == 0)
+            if (ch == CH.CH1)
             {
-                Program.form_intf.SendQueryMsg(":FACT:SYSTem:FPGA:READ? 32,0x02000078", 10000);
+                Program.form_intf.SendQueryMsg(":FACT:SYSTem:FPGA:READ? 32,0x02000078", LONG_TIMEOUT);
             }
             else if (ch == CH.CH2)
             {
-                Program.form_intf.SendQueryMsg(":FACT:SYSTem:FPGA:READ? 32,0x0100007C", 10000);
+                Program.form_intf.SendQueryMsg(":FACT:SYSTem:FPGA:READ? 32,0x0100007C", LONG_TIMEOUT);
             }
             dataV = Convert.ToInt32(Program.form_intf.rcvMsg.Substring(2, 8), 16);
             
@@ -143,7 +144,7 @@ private void NumericalConversion(string data, out decimal dataV, out decimal dat
 
             sendMsg = ":FACT:SYSTem:FPGA:WRITE " + bit + "," + address + "," + data;
 
-            ret = Program.form_intf.SendQueryMsg(sendMsg, 1000);
+            ret = Program.form_intf.SendQueryMsg(sendMsg, DEF_TIMEOUT);
 
             if (display)
             {
@@ -159,7 +160,7 @@ private void NumericalConversion(string data, out decimal dataV, out decimal dat
 
             sendMsg = ":FACT:SYSTem:FPGA:READ? " + bit + "," + address;
 
-            Program.form_intf.SendQueryMsg(sendMsg, 1000);
+            Program.form_intf.SendQueryMsg(sendMsg, DEF_TIMEOUT);
 
             if (display)
             {

@@ -7,6 +7,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Communication;
 using StringExtensions;
+using static Communication.Communication;
 
 namespace xe043Appli
 {
@@ -281,8 +282,8 @@ namespace xe043Appli
             {
                 // 異常の場合、既定値に設定
                 numericUpDownInterval.Value = 500;
-                comboBoxTriggertype.SelectedIndex = 0;
-                comboBoxMeasFormat.SelectedIndex = 0;
+                comboBoxTriggertype.SelectedIndex = (int)TRIG.INT;
+                comboBoxMeasFormat.SelectedIndex = (int)FORMAT.EXP;
             }
             // AC is shown until a function selection raises the function handler, which then shows
             // the matching display.
@@ -294,7 +295,7 @@ namespace xe043Appli
             ctrl_Diode_CH2.Visible = false;
 
             // [Adjust]機能の表示初期化
-            listBoxADJType.SelectedIndex = 0;
+            listBoxADJType.SelectedIndex = (int)ADJUSTMODE.OPEN;
 
             // [Timer]種別格納
             trig = (TRIG)Properties.Settings.Default.comboBoxTriggertype;
@@ -764,7 +765,7 @@ namespace xe043Appli
 
                     // Format index 1 is the combo's second entry and converts the value. At index
                     // 0 the string is shown as received, apart from the '+' trim.
-                    if (comboBoxMeasFormat.SelectedIndex == 1)
+                    if (comboBoxMeasFormat.SelectedIndex == (int)FORMAT.UNIT)
                     {
                         // 指数表示
 
@@ -818,7 +819,7 @@ namespace xe043Appli
 
             // V and I use the same format switch. The unit is split out here and joined
             // back onto the number when drawn.
-            if (comboBoxMeasFormat.SelectedIndex == 1)
+            if (comboBoxMeasFormat.SelectedIndex == (int)FORMAT.UNIT)
             {
                 NumberExtensions.EXPtoUNIT(strI, out strI, out strI_un);
                 NumberExtensions.EXPtoUNIT(strV, out strV, out strV_un);
@@ -1085,7 +1086,7 @@ namespace xe043Appli
         {
             // Index 0 is OPEN and index 1 is SHORT. AdjustExecution relies on this same mapping
             // when it picks the adjust command.
-            if (listBoxADJType.SelectedIndex == 0)
+            if (listBoxADJType.SelectedIndex == (int)ADJUSTMODE.OPEN)
             {
                 ctrl_OPEN_CH1.Visible = true;
                 ctrl_OPEN_CH2.Visible = true;
@@ -1093,7 +1094,7 @@ namespace xe043Appli
                 ctrl_SHORT_CH2.Visible = false;
                 adjustMode = ADJUSTMODE.OPEN;
             }
-            else if (listBoxADJType.SelectedIndex == 1)
+            else if (listBoxADJType.SelectedIndex == (int)ADJUSTMODE.SHORT)
             {
                 ctrl_SHORT_CH1.Visible = true;
                 ctrl_SHORT_CH2.Visible = true;
@@ -1182,13 +1183,13 @@ namespace xe043Appli
 
             // The list selection, not adjustMode, picks the command. Both are set together in
             // listBoxADJType_SelectedIndexChanged.
-            if (listBoxADJType.SelectedIndex == 0)
+            if (listBoxADJType.SelectedIndex == (int)ADJUSTMODE.OPEN)
             {
                 // 機器にオープン校正開始指示
                 Command_XE458.AdjOpen(cH);
                 GetAdjOpenErrAsync(cH);
             }
-            else if (listBoxADJType.SelectedIndex == 1)
+            else if (listBoxADJType.SelectedIndex == (int)ADJUSTMODE.SHORT)
             {
                 // 機器にショート校正開始指示
                 Command_XE458.AdjShort(cH);
@@ -1355,7 +1356,7 @@ namespace xe043Appli
 
             // The reply is kept as ChHeader. A failed or timed-out query, with the timeout given
             // as 1000, stores "OFF" instead.
-            if (Program.form_intf.SendQueryMsg(":SYST:HEAD:CHAN?", 1000, true, true))
+            if (Program.form_intf.SendQueryMsg(":SYST:HEAD:CHAN?", DEF_TIMEOUT, true, true))
             {
                 Setting.SettingbackupDataString.ChHeader = Program.form_intf.rcvMsg;
             }
@@ -1513,7 +1514,7 @@ namespace xe043Appli
                 if (cH == CH.CH1)
                 {
                     // 0 selects 0.1 V; every other value selects 1 V.
-                    if (mode == 0)
+                    if (mode == (int)VOLT.VOLT_01V)
                     {
                         radioButtonVolt01V.Checked = true;
                     }
@@ -1524,7 +1525,7 @@ namespace xe043Appli
                 }
                 else if (cH == CH.CH2)
                 {
-                    if (mode == 0)
+                    if (mode == (int)VOLT.VOLT_01V)
                     {
                         radioButtonVolt01V_CH2.Checked = true;
                     }
@@ -1679,7 +1680,7 @@ namespace xe043Appli
                 if (cH == CH.CH1)
                 {
                     // Only 1 selects ON; every other value selects OFF.
-                    if (1 == mode)
+                    if ((int)OFFON.ON == mode)
                     {
                         radioButtonTrigdelayON.Checked = true;
                     }
@@ -1690,7 +1691,7 @@ namespace xe043Appli
                 }
                 else if (cH == CH.CH2)
                 {
-                    if (1 == mode)
+                    if ((int)OFFON.ON == mode)
                     {
                         radioButtonTrigdelayONCH2.Checked = true;
                     }
@@ -1812,7 +1813,7 @@ namespace xe043Appli
             {
                 if (cH == CH.CH1)
                 {
-                    if (1 == mode)
+                    if ((int)OFFON.ON == mode)
                     {
                         radioButtonTrigsyncON.Checked = true;
                     }
@@ -1823,7 +1824,7 @@ namespace xe043Appli
                 }
                 else if(cH==CH.CH2)
                 {
-                    if (1 == mode)
+                    if ((int)OFFON.ON == mode)
                     {
                         radioButtonTrigsyncONCH2.Checked = true;
                     }
@@ -1903,7 +1904,7 @@ namespace xe043Appli
             {
                 if (cH == CH.CH1)
                 {
-                    if (mode == 0)
+                    if (mode == (int)CABLE.CABLE_01m)
                     {
                         radioButtonCable01CH1.Checked = true;
                     }
@@ -1914,7 +1915,7 @@ namespace xe043Appli
                 }
                 else if (cH == CH.CH2)
                 {
-                    if (mode == 0)
+                    if (mode == (int)CABLE.CABLE_01m)
                     {
                         radioButtonCable01CH2.Checked = true;
                     }
@@ -2603,7 +2604,7 @@ namespace xe043Appli
                 setting.backup(EnableCH);
 
                 // A failed query stores "OFF" as the header state.
-                if (Program.form_intf.SendQueryMsg(":SYST:HEAD:CHAN?", 1000, true, true))
+                if (Program.form_intf.SendQueryMsg(":SYST:HEAD:CHAN?", DEF_TIMEOUT, true, true))
                 {
                     Setting.SettingbackupDataString.ChHeader = Program.form_intf.rcvMsg;
                 }
@@ -2637,7 +2638,7 @@ namespace xe043Appli
                 Command_XE458.Reset();      // Resetコマンド送信
                 setting.backup(EnableCH);
 
-                if (Program.form_intf.SendQueryMsg(":SYST:HEAD:CHAN?", 1000, true, true))
+                if (Program.form_intf.SendQueryMsg(":SYST:HEAD:CHAN?", DEF_TIMEOUT, true, true))
                 {
                     Setting.SettingbackupDataString.ChHeader = Program.form_intf.rcvMsg;
                 }

@@ -111,16 +111,16 @@ namespace xe043Appli
                 if (dISPTYPE == DISPTYPE.DC)
                 {
                     if (cH == CH.CH1)
-                        ParaCH1[9] = tmpMeasData[0];
+                        ParaCH1[(int)ITEMTYPE.RS] = tmpMeasData[0];
                     else if (cH == CH.CH2)
-                        ParaCH2[9] = tmpMeasData[0];
+                        ParaCH2[(int)ITEMTYPE.RS] = tmpMeasData[0];
                 }
                 else if(dISPTYPE == DISPTYPE.Diode)
                 {
                     if (cH == CH.CH1)
-                        ParaCH1[14] = tmpMeasData[0];
+                        ParaCH1[(int)ITEMTYPE.V] = tmpMeasData[0];
                     else if (cH == CH.CH2)
-                        ParaCH2[14] = tmpMeasData[0];
+                        ParaCH2[(int)ITEMTYPE.V] = tmpMeasData[0];
                 }
                 else
                 {
@@ -151,13 +151,13 @@ namespace xe043Appli
         {
             if (cH == CH.CH1)
             {
-                ParaCH1[14] = Vdata;
-                ParaCH1[15] = Idata;
+                ParaCH1[(int)ITEMTYPE.V] = Vdata;
+                ParaCH1[(int)ITEMTYPE.I] = Idata;
             }
             else if (cH == CH.CH2)
             {
-                ParaCH2[14] = Vdata;
-                ParaCH2[15] = Idata;
+                ParaCH2[(int)ITEMTYPE.V] = Vdata;
+                ParaCH2[(int)ITEMTYPE.I] = Idata;
             }
 
         }

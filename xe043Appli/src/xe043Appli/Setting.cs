@@ -78,20 +78,20 @@ namespace xe043Appli
             // sets the mode below.
             if (cH == CH.BOTH)
             {
-                Command_XE458.SetValid(18, CH.CH1);
+                Command_XE458.SetValid((int)MEASVALIDMODE.MEAS_STATUS, CH.CH1);
                 Command_XE458.SetItem(this.mainForm.ITEM, CH.CH1);
-                Command_XE458.SetValid(18, CH.CH2);
+                Command_XE458.SetValid((int)MEASVALIDMODE.MEAS_STATUS, CH.CH2);
                 Command_XE458.SetItem(this.mainForm.ITEM, CH.CH2);
             }
             else if (cH == CH.CH1)
             {
-                Command_XE458.SetValid(18, cH);
+                Command_XE458.SetValid((int)MEASVALIDMODE.MEAS_STATUS, cH);
                 Command_XE458.SetItem(this.mainForm.ITEM, cH);
             }
 
             else if (cH == CH.CH2)
             {
-                Command_XE458.SetValid(18, cH);
+                Command_XE458.SetValid((int)MEASVALIDMODE.MEAS_STATUS, cH);
                 Command_XE458.SetItem(this.mainForm.ITEM, cH);
 
             }

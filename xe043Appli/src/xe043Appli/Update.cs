@@ -30,7 +30,7 @@ namespace xe043Appli
         private const string FileVersionRemote = "version.json";    // 最新バージョン情報リモート
         private const string FileVersionLocal = "version.json";     // 最新バージョン情報ローカル
         private readonly string UriLatestSetupRoot = Properties.Settings.Default.UpdateServer + "/appli_pc/IM2730APP/";
-        private readonly string UriLatestSetup = Properties.Settings.Default.UpdateServer + "/appli_pc/IM2730APP/version.json";
+        private readonly string UriLatestSetup = Properties.Settings.Default.UpdateServer + "/appli_pc/IM2730APP/" + FileVersionRemote;
         private readonly string UriCheckInternet = Properties.Settings.Default.UpdateServer;
 
         public bool Flag_Setup;                 // アップデートSetupファイルチェック状態保持

@@ -96,13 +96,13 @@ namespace xe043Appli
             this.dataGridViewAdjust.Columns.Add(checkColumn);
 
             // カラムヘッダにテキストを指定する
-            this.dataGridViewAdjust.Columns[0].HeaderText = Properties.Resources.Get;
-            this.dataGridViewAdjust.Columns[0].Width = 50;
+            this.dataGridViewAdjust.Columns[(int)line.ENABLE].HeaderText = Properties.Resources.Get;
+            this.dataGridViewAdjust.Columns[(int)line.ENABLE].Width = 50;
 
             // カラムを追加する
             this.dataGridViewAdjust.Columns.Add("columnFREQ", Properties.Resources.FREQ);
-            this.dataGridViewAdjust.Columns[1].Width = 60;
-            this.dataGridViewAdjust.Columns[1].ReadOnly = true;
+            this.dataGridViewAdjust.Columns[(int)line.FREQ].Width = 60;
+            this.dataGridViewAdjust.Columns[(int)line.FREQ].ReadOnly = true;
         }
 
         public int GetAdjustPoint()
@@ -313,7 +313,7 @@ namespace xe043Appli
             if (this.radioButtonOFF.Checked)
             {
                 // OFFに変更する
-                this.mainForm.changeState_setting(0, this.adjustcH);
+                this.mainForm.changeState_setting((int)OFFON.OFF, this.adjustcH);
             }
             
         }
@@ -326,7 +326,7 @@ namespace xe043Appli
             if (this.radioButtonON.Checked)
             {
                 // ONに変更する
-                this.mainForm.changeState_setting(1, this.adjustcH);
+                this.mainForm.changeState_setting((int)OFFON.ON, this.adjustcH);
             }
         }
     }

@@ -442,10 +442,10 @@ namespace xe043Appli
                     this.disptype = DISPTYPE.DC;
                     // All four selections get the same fixed index. Only row 1 stays visible, and
                     // its unit is preset until the next MeasurementDrawing call overwrites it.
-                    comboBoxPara1.SelectedIndex = 9;
-                    comboBoxPara2.SelectedIndex = 9;
-                    comboBoxPara3.SelectedIndex = 9;
-                    comboBoxPara4.SelectedIndex = 9;
+                    comboBoxPara1.SelectedIndex = (int)ITEMTYPE.RS;
+                    comboBoxPara2.SelectedIndex = (int)ITEMTYPE.RS;
+                    comboBoxPara3.SelectedIndex = (int)ITEMTYPE.RS;
+                    comboBoxPara4.SelectedIndex = (int)ITEMTYPE.RS;
                     labelUnit1.Text = "Ω";
                     comboBoxPara1.Visible = false;
                     comboBoxPara2.Visible = false;
@@ -461,10 +461,10 @@ namespace xe043Appli
                 case DISPTYPE.Diode:
                     this.disptype = DISPTYPE.Diode;
                     // Same layout as DC, with a different fixed index and unit.
-                    comboBoxPara1.SelectedIndex = 14;
-                    comboBoxPara2.SelectedIndex = 14;
-                    comboBoxPara3.SelectedIndex = 14;
-                    comboBoxPara4.SelectedIndex = 14;
+                    comboBoxPara1.SelectedIndex = (int)ITEMTYPE.V;
+                    comboBoxPara2.SelectedIndex = (int)ITEMTYPE.V;
+                    comboBoxPara3.SelectedIndex = (int)ITEMTYPE.V;
+                    comboBoxPara4.SelectedIndex = (int)ITEMTYPE.V;
                     labelUnit1.Text = "V";
                     comboBoxPara1.Visible = false;
                     comboBoxPara2.Visible = false;
