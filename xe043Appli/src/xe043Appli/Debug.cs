@@ -660,7 +660,7 @@ private void NumericalConversion(string data, out decimal dataV, out decimal dat
 	            else
 	            {
                     Startcheck = address_writedataWE & 0xff;
-                    if (Startcheck == 0xFE || Startcheck == 0xFE)
+                    if (Startcheck == 0xFE)
                     {
                         timer2.Restart();
                         while (true)
